@@ -1,7 +1,14 @@
 using FreeSql;
+using Garretor.Dispenser.Entities.LinkWaits;
 using Garretor.Extensions.Windows.Forms;
 using Garretor.Windows.Forms;
 using Newtonsoft.Json.Linq;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
 
 namespace Garretor.Dispenser.UI.Forms.LinkWaits
 {
@@ -17,6 +24,25 @@ namespace Garretor.Dispenser.UI.Forms.LinkWaits
         public FrmLinkWaitsChart()
         {
             InitializeComponent();
+            this.Load += FrmLinkWaitsChart_Load;
+            this.FormClosing += FrmLinkWaitsChart_FormClosing;
+
+            IsVisible = true;
+        }
+
+        private void FrmLinkWaitsChart_Load(object sender, EventArgs e)
+        {
+            // The shared flag makes a second form wait until the first load finishes or its form
+            // closes.
+            if (IsComplete)
+            {
+                IsComplete = false;
+                bwLinkWait.RunWorkerAsync();
+            }
+            else
+            {
+                FormExtensions.ShowMsg(this, "Background Work Is Going Now,Do Not Repeat The Job,Please Wait!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
         }
 
         /// <summary>
@@ -24,17 +50,93 @@ namespace Garretor.Dispenser.UI.Forms.LinkWaits
         /// </summary>
         private void bwLinkWait_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            var backWorker = sender as BackgroundWorker;
+            // DoWork runs off the UI thread, so control changes go through BeginInvoke.
+            this.BeginInvoke(() =>
+            {
+                pbLinkWait.Visible = true;
+                chartLinkWait.Visible = false;
+            });
 
+            try
+            {
+                // Every wait ever recorded is read; only these three columns are mapped.
+                var dataList = GlobalManager.Instance.FreeSql.Select<LinkWaitEntity>().ToList("LinkType,WaitStartTime,WaitEndTime");
+
+                backWorker.ReportProgress(10);
+
+                // Spreads the 10 to 90 percent band over the records: 400 records give a step of 5
+                // per record, and under 80 records give 0.
+                int gap = (int)Math.Floor((double)dataList.Count / 80);
+                // Only the link types that have a record get a slice.
+                Dictionary<string, TimeSpan> linkWaitKeyPairs = new Dictionary<string, TimeSpan>();
+                dataList.ForEach(data =>
+                {
+                    string strLinkType = data.LinkType.ToString();
+                    if (linkWaitKeyPairs.ContainsKey(strLinkType))
+                    {
+                        linkWaitKeyPairs[strLinkType] = linkWaitKeyPairs[strLinkType].Add(data.WaitEndTime - data.WaitStartTime);
+                    }
+                    else
+                    {
+                        linkWaitKeyPairs.Add(strLinkType, data.WaitEndTime - data.WaitStartTime);
+                    }
+
+                    // Reads pbLinkWait.Value from the worker thread, so it can lag behind what has
+                    // been reported; the cap keeps it at 90 or below until the chart is queued.
+                    backWorker.ReportProgress(Math.Min(pbLinkWait.Value + gap, 90));
+                });
+
+                backWorker.ReportProgress(90);
+
+                // The chart must be filled on the UI thread. Progress 100 can be reported before
+                // this delegate runs.
+                this.BeginInvoke(() =>
+                {
+                    chartLinkWait.Series["Series1"].ChartType = SeriesChartType.Doughnut;
+                    // AxisLabel holds the link type name, which is used to look the time back up.
+                    chartLinkWait.Series["Series1"].Points.DataBindXY(linkWaitKeyPairs.Select(k => k.Key).ToArray(), linkWaitKeyPairs.Select(v => v.Value.TotalSeconds).ToArray());
+                    chartLinkWait.Series["Series1"].Points.ForEach(point =>
+                    {
+                        if (linkWaitKeyPairs.ContainsKey(point.AxisLabel))
+                        {
+                            var time = linkWaitKeyPairs[point.AxisLabel];
+                            point.LegendText = $"{time.Hours:00}:{time.Minutes:00}:{time.Seconds:00}【{point.AxisLabel}】";
+                        }
+                    });
+                });
+
+                backWorker.ReportProgress(100);
+            }
+            catch (Exception ex)
+            {
+                // Any failure only goes to debug output. RunWorkerCompleted still shows the chart
+                // and resets the flag.
+                System.Diagnostics.Debug.WriteLine(ex.Message);
+            }
         }
 
         private void bwLinkWait_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
         {
-
+            // The value is clamped because the per-record steps can push it past Maximum.
+            pbLinkWait.Value = Math.Min(e.ProgressPercentage, pbLinkWait.Maximum);
         }
 
         private void bwLinkWait_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            pbLinkWait.Visible = false;
+            chartLinkWait.Visible = true;
 
+            IsComplete = true;
+        }
+
+        private void FrmLinkWaitsChart_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // Resetting IsComplete lets another form start a load even if this worker has not
+            // finished.
+            bwLinkWait.CancelAsync();
+            IsVisible = false;
+            IsComplete = true;
         }
     }
 }

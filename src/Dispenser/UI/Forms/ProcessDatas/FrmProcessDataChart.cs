@@ -344,9 +344,9 @@ namespace Garretor.Dispenser.UI.Forms.ProcessDatas
         {
             var mouseEvent = (e as MouseEventArgs);
             var hitTest = (sender as Chart).HitTest(mouseEvent!.X, mouseEvent.Y);
-            // Point index 0 is treated like a click on empty space, so the first column cannot be
-            // selected.
-            if (hitTest.Series != null && hitTest.PointIndex > 0)
+            // A point index of -1 means the click hit no column; every column, the first included,
+            // can be selected.
+            if (hitTest.Series != null && hitTest.PointIndex >= 0)
             {
                 var clickTimes = lastSeriesTuple.Item4;
                 if (lastSeriesTuple.Item1 != null)

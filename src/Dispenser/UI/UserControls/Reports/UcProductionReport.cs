@@ -7,6 +7,7 @@ using Garretor.Dispenser.Entities.Reports;
 using Garretor.Dispenser.Entities.Settings;
 using Garretor.Dispenser.Enums;
 using Garretor.Dispenser.Extensions;
+using Garretor.Dispenser.UI.Forms.ProcessDatas;
 using Garretor.Dispenser.UI.UserControls.Pages;
 using System;
 using System.Collections.Generic;
@@ -37,6 +38,7 @@ namespace Garretor.Dispenser.UI.UserControls.Reports
             this.tlpHeader.SetDoubleBuffered(true);
             this.Load += UcProductionReport_Load;
             this.BtnSearch.Click += BtnSearch_Click;
+            this.BtnChart.Click += BtnChart_Click;
 
             this._ucReportPage = new UcReportPage(LoadReportListAsync)
             {
@@ -131,6 +133,17 @@ namespace Garretor.Dispenser.UI.UserControls.Reports
             this._reportPageModel.PageIndex = 1;
             await this.LoadReportListAsync();
             this.BtnSearch.Enabled = true;
+        }
+
+        void BtnChart_Click(object sender, EventArgs e)
+        {
+            // The chart covers the whole range last read from the pickers, not only this page; an
+            // open chart is reloaded instead of opening a second one.
+            var range = Tuple.Create(this._reportPageModel.FullStartDateTime, this._reportPageModel.FullEndDateTime);
+            if (FrmProcessDataChart.IsVisible)
+                Application.OpenForms.OfType<FrmProcessDataChart>().FirstOrDefault()?.FrmProcessDataChart_ReLoad(range);
+            else
+                new FrmProcessDataChart(range).Show();
         }
 
         public async Task LoadReportListAsync()

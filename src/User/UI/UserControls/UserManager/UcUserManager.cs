@@ -362,6 +362,7 @@ namespace Garretor.User.UI.UserControls.UserManager
 							.GroupBy(u => u.Username)      // 按Name分组
 							.Where(u => u.Count() <= 1)    // 保留每组中只有一个元素的组
 							.Select(u => u.First())        // 从每组中选择第一个元素
+							.Except(userEntities)          // 去掉已有用户,只新增文件中的用户
 							.ToList();                   // 转为List
 						normalUsers.ForEach((user) =>
 						{

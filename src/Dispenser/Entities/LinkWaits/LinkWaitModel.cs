@@ -1,0 +1,31 @@
+using Garretor.Dispenser.Enums;
+using System;
+
+namespace Garretor.Dispenser.Entities.LinkWaits
+{
+    /// <summary>
+    /// 上下游待机时段
+    /// </summary>
+    public class LinkWaitModel
+    {
+        /// <summary>
+        /// 上游或下游
+        /// </summary>
+        public LinkType LinkType { get; set; }
+
+        /// <summary>
+        /// 待机开始时间
+        /// </summary>
+        public DateTime WaitStartTime { get; set; }
+
+        /// <summary>
+        /// 待机结束时间
+        /// </summary>
+        public DateTime WaitEndTime { get; set; }
+
+        /// <summary>
+        /// 待机时长
+        /// </summary>
+        public TimeSpan DurationTimeSpan { get; set; }
+    }
+}

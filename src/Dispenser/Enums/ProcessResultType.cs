@@ -1,0 +1,11 @@
+namespace Garretor.Dispenser.Enums
+{
+    /// <summary>
+    /// 制程结果
+    /// </summary>
+    public enum ProcessResultType
+    {
+        OK = 0,
+        NG = 1,
+    }
+}
