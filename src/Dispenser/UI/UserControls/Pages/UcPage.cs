@@ -12,6 +12,11 @@ namespace Garretor.Dispenser.UI.UserControls.Pages
         readonly Func<Task> _load;
 
         /// <summary>
+        /// 表格显示中的页，上次刷新按钮时的PageIndex
+        /// </summary>
+        int _shownPageIndex = 1;
+
+        /// <summary>
         /// 分页设定，翻页时修改PageIndex后重新加载
         /// </summary>
         public PageModel PageModel { get; }
@@ -36,10 +41,14 @@ namespace Garretor.Dispenser.UI.UserControls.Pages
         /// </summary>
         int PageCount => Math.Max(1, (this.PageModel.DataTotalCount + this.PageModel.PageSize - 1) / this.PageModel.PageSize);
 
-        async Task LoadPageAsync(int pageIndex)
+        /// <summary>
+        /// 转到指定页并加载；加载被取消(未刷新按钮)时回到显示中的页
+        /// </summary>
+        public async Task LoadPageAsync(int pageIndex)
         {
             this.PageModel.PageIndex = pageIndex;
             await this._load();
+            this.PageModel.PageIndex = this._shownPageIndex;
         }
 
         /// <summary>
@@ -48,6 +57,7 @@ namespace Garretor.Dispenser.UI.UserControls.Pages
         public Task SetButtonEnable()
         {
             int pageCount = this.PageCount;
+            this._shownPageIndex = this.PageModel.PageIndex;
             this.BtnFirst.Enabled = this.BtnPrevious.Enabled = this.PageModel.PageIndex > 1;
             this.BtnNext.Enabled = this.BtnLast.Enabled = this.PageModel.PageIndex < pageCount;
             this.lblPage.Text = $"第 {this.PageModel.PageIndex} / {pageCount} 页";

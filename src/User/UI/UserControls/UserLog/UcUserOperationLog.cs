@@ -105,9 +105,8 @@ namespace Garretor.User.UI.UserControls.UserLog
             // Disabled during the query so repeated clicks cannot start overlapping loads.
             BtnSearch.Enabled = false;
             // A new search always restarts at page 1; without this, a narrower range could request
-            // a page past its end.
-            _pageModel.PageIndex = 1;
-            await LoadDataListAsync();
+            // a page past its end. Through the pager, so a cancelled search keeps the shown page.
+            await _ucPage.LoadPageAsync(1);
             BtnSearch.Enabled = true;
         }
 
