@@ -1,5 +1,6 @@
 using Garretor.Dispenser;
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -33,6 +34,26 @@ namespace Garretor.Tests
         /// </summary>
         public static void When<TForm>(Action<TForm> action) where TForm : Form => _formActions.Add((typeof(TForm), f => action((TForm)f)));
 
+        /// <summary>
+        /// 所有测试体都在同一条UI线程上运行：Mono的同步上下文把回调送往首次使用它的线程
+        /// </summary>
+        private static readonly BlockingCollection<Action> _work = new BlockingCollection<Action>();
+
+        static Ui()
+        {
+            var thread = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                foreach (var work in _work.GetConsumingEnumerable())
+                {
+                    work();
+                }
+            })
+            { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
         public static void Run(Action body)
         {
             Messages.Clear();
@@ -40,29 +61,31 @@ namespace Garretor.Tests
             _formActions.Clear();
             _handled.Clear();
             Exception error = null;
-            var thread = new Thread(() =>
+            using (var done = new ManualResetEventSlim())
             {
-                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-                var timer = new System.Windows.Forms.Timer { Interval = 50 };
-                timer.Tick += (s, e) => HandleForms();
-                timer.Start();
-                try
+                _work.Add(() =>
                 {
-                    body();
-                }
-                catch (Exception ex)
-                {
-                    error = ex;
-                }
-                finally
-                {
-                    timer.Stop();
-                    Application.OpenForms.Cast<Form>().ToArray().ForEach(f => f.Dispose());
-                }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+                    var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                    timer.Tick += (s, e) => HandleForms();
+                    timer.Start();
+                    try
+                    {
+                        body();
+                    }
+                    catch (Exception ex)
+                    {
+                        error = ex;
+                    }
+                    finally
+                    {
+                        timer.Stop();
+                        timer.Dispose();
+                        Application.OpenForms.Cast<Form>().ToArray().ForEach(f => f.Dispose());
+                        done.Set();
+                    }
+                });
+                done.Wait();
+            }
             if (error != null)
                 ExceptionDispatchInfo.Capture(error).Throw();
         }

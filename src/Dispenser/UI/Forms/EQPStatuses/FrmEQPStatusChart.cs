@@ -125,8 +125,7 @@ namespace Garretor.Dispenser.UI.Forms.EQPStatuses
                 // 5 per row, and under 80 rows give 0.
                 int gap = (int)Math.Floor((double)(statusList.Count / 80));
                 Dictionary<string, TimeSpan> statusKeyPairs = new Dictionary<string, TimeSpan>();
-                // An empty result throws here and a single row throws at statusList[i + 1]. Both
-                // are caught below, and no chart is drawn.
+                // An empty result throws here; it is caught below, and no chart is drawn.
                 DateTime firstHour = new DateTime(statusList[0].CurrentTime.Year, statusList[0].CurrentTime.Month, statusList[0].CurrentTime.Day, statusList[0].CurrentTime.Hour, 0, 0);
                 eachTimeStatusKeyPairs = new Dictionary<string, Dictionary<string, TimeSpan>>() { { firstHour.ToString("yyyyMMdd-HH"), new Dictionary<string, TimeSpan>() } };
 
@@ -143,7 +142,8 @@ namespace Garretor.Dispenser.UI.Forms.EQPStatuses
                     if (i == 0)
                     {
                         start = new DateTime(statusList[i].CurrentTime.Year, statusList[i].CurrentTime.Month, statusList[i].CurrentTime.Day, statusList[i].CurrentTime.Hour, 0, 0);
-                        end = statusList[i + 1].CurrentTime;
+                        // A single row is also the last one, so it runs to the next hour.
+                        end = statusList.Count > 1 ? statusList[i + 1].CurrentTime : start.AddHours(1);
                     }
                     else if (i == statusList.Count - 1)
                     {
@@ -319,8 +319,8 @@ namespace Garretor.Dispenser.UI.Forms.EQPStatuses
                 for (int i = 0; i < chartStatusFlow.Series.Count; i++)
                 {
                     // An hour is added to every series or to none, which keeps the stacks aligned.
-                    // Hours whose first entry is zero are skipped.
-                    if (keyPair.Value.First().Value > TimeSpan.Zero)
+                    // Hours without any time are skipped; a change on the hour leaves a zero entry.
+                    if (keyPair.Value.Values.Any(v => v > TimeSpan.Zero))
                     {
                         if (keyPair.Value.ContainsKey(chartStatusFlow.Series[i].Name))
                         {

@@ -148,14 +148,11 @@ namespace Garretor.Dispenser.UI.Forms.ProcessDatas
                     }
 
                     // Rounds the end time up to the next half-hour mark: 10:05 goes to the 10:30
-                    // bucket, 10:45 to 11:00, and exactly 10:30 stays at 10:30. Only the hour
-                    // rolls over, not the day, so a record ending after 23:30 builds the key for
-                    // 00:00 of the same date.
-                    var minute = data.ProcessEndTime.Minute > 30 ? 0 : 30;
-                    var hour = minute == 0 ? data.ProcessEndTime.AddHours(1).Hour : data.ProcessEndTime.Hour;
+                    // bucket, 10:45 to 11:00, and exactly 10:30 stays at 10:30. A record ending
+                    // after 23:30 goes to 00:00 of the next day.
                     // Records whose rounded key falls outside the buckets built above are left out
                     // of the timeline but still count in the per-unit totals.
-                    var keyTime = new DateTime(data.ProcessEndTime.Year, data.ProcessEndTime.Month, data.ProcessEndTime.Day, hour, minute, 00).ToString("yyyyMMddHHmm");
+                    var keyTime = new DateTime(data.ProcessEndTime.Year, data.ProcessEndTime.Month, data.ProcessEndTime.Day, data.ProcessEndTime.Hour, 00, 00).AddMinutes(data.ProcessEndTime.Minute > 30 ? 60 : 30).ToString("yyyyMMddHHmm");
                     if (eachTimeProcessKeyPairs.ContainsKey(keyTime))
                     {
                         if (eachTimeProcessKeyPairs[keyTime].ContainsKey(data.UnitId))

@@ -109,9 +109,11 @@ namespace Garretor.Dispenser.UI.UserControls.Reports
                 else
                 {
                     // With neither Day nor Night selected, the current shift is chosen by whether
-                    // now falls within today's day shift.
+                    // now falls within today's day shift; after it, tonight's shift is the current one.
                     if (now >= dayStartTime && now <= dayEndTime)
                         this.SetDtpDateTime(dayStartTime, dayEndTime);
+                    else if (now > dayEndTime)
+                        this.SetDtpDateTime(nightStartTime.AddDays(1), nightEndTime.AddDays(1));
                     else
                         this.SetDtpDateTime(nightStartTime, nightEndTime);
                 }
@@ -129,17 +131,24 @@ namespace Garretor.Dispenser.UI.UserControls.Reports
         async void BtnSearch_Click(object sender, EventArgs e)
         {
             this.BtnSearch.Enabled = false;
-            // A new search always starts again from page one.
-            this._reportPageModel.PageIndex = 1;
-            await this.LoadReportListAsync();
+            // A new search always starts again from page one, through the pager, so a cancelled
+            // search keeps the shown page.
+            await this._ucReportPage.LoadPageAsync(1);
             this.BtnSearch.Enabled = true;
         }
 
         void BtnChart_Click(object sender, EventArgs e)
         {
             // The chart covers the whole range last read from the pickers, not only this page; an
-            // open chart is reloaded instead of opening a second one.
+            // open chart is reloaded instead of opening a second one. A range the search rejected
+            // is rejected here too.
             var range = Tuple.Create(this._reportPageModel.FullStartDateTime, this._reportPageModel.FullEndDateTime);
+            if (range.Item1 > range.Item2)
+            {
+                this.MessageBoxWarning("开始时间大于结束时间！查询取消！");
+                return;
+            }
+
             if (FrmProcessDataChart.IsVisible)
                 Application.OpenForms.OfType<FrmProcessDataChart>().FirstOrDefault()?.FrmProcessDataChart_ReLoad(range);
             else
