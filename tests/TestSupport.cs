@@ -84,7 +84,9 @@ namespace Garretor.Tests
                         done.Set();
                     }
                 });
-                done.Wait();
+                // 测试体卡住(如无人应答的模态窗体)时失败，而不是让整个测试运行挂起
+                if (!done.Wait(TimeSpan.FromMinutes(2)))
+                    throw new TimeoutException("界面测试未结束，打开的窗体：" + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name)));
             }
             if (error != null)
                 ExceptionDispatchInfo.Capture(error).Throw();

@@ -39,7 +39,7 @@ namespace Garretor.User.UI.Forms.Login
             {
                 // Blocks the sixteenth typed character. Backspace goes through the next branch, so
                 // it works even at 15.
-                if ((sender as TextBox).Text.Length + 1 > 15)
+                if ((sender as EXTextBox).Text.Length + 1 > 15)
                 {
                     // 设置密码,超出15个字符
                     e.Handled = true;

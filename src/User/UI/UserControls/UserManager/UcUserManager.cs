@@ -471,7 +471,7 @@ namespace Garretor.User.UI.UserControls.UserManager
 					this.btnSearch_Click(this.btnSearch, new EventArgs());
 					if (failedRow.Count > 0)
 					{
-						this.ShowMsg("失败行号：" + string.Join(",", failedRow) + "\n注意：\n1、用户名长度需不得少于3位，不得多于30位" + "2、用户名只能由字母或数字组成", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						this.ShowMsg("失败行号：" + string.Join(",", failedRow) + "\n注意：\n1、用户名长度需不得少于3位，不得多于30位\n" + "2、用户名只能由字母或数字组成", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					}
 					else
 					{
