@@ -123,20 +123,7 @@ namespace Garretor.User
             FreeSql.Ado.ExecuteNonQuery(
                 "INSERT INTO UserEntity (Username, Dicname, Password, PasswordChange, MachineGroup, UserCard, Remark, UserCreateTime, LastLogin, LastLogout, UserLogViewer) " +
                 "VALUES (@Username, @Dicname, @Password, @PasswordChange, @MachineGroup, @UserCard, @Remark, @UserCreateTime, @LastLogin, @LastLogout, @UserLogViewer)",
-                new
-                {
-                    user.Username,
-                    user.Dicname,
-                    user.Password,
-                    user.PasswordChange,
-                    user.MachineGroup,
-                    user.UserCard,
-                    user.Remark,
-                    user.UserCreateTime,
-                    user.LastLogin,
-                    user.LastLogout,
-                    user.UserLogViewer
-                });
+                user);
             return Task.CompletedTask;
         }
 
@@ -149,21 +136,7 @@ namespace Garretor.User
                 "UPDATE UserEntity SET Username = @Username, Dicname = @Dicname, Password = @Password, PasswordChange = @PasswordChange, " +
                 "MachineGroup = @MachineGroup, UserCard = @UserCard, Remark = @Remark, UserCreateTime = @UserCreateTime, " +
                 "LastLogin = @LastLogin, LastLogout = @LastLogout, UserLogViewer = @UserLogViewer WHERE Id = @Id",
-                new
-                {
-                    user.Username,
-                    user.Dicname,
-                    user.Password,
-                    user.PasswordChange,
-                    user.MachineGroup,
-                    user.UserCard,
-                    user.Remark,
-                    user.UserCreateTime,
-                    user.LastLogin,
-                    user.LastLogout,
-                    user.UserLogViewer,
-                    user.Id
-                });
+                user);
             return Task.CompletedTask;
         }
 
