@@ -5,7 +5,6 @@ using Garretor.Windows;
 using Garretor.Windows.Forms;
 using System;
 using System.Linq;
-using System.Security.Cryptography;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
@@ -89,7 +88,7 @@ namespace Garretor.User.UI.UserControls.UserManager
 						this.ShowMsg($"用户名【{username}】已存在!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 						return;
 					}
-					string randomstr = NextSecureNumber(10000000, 99999999).ToString();
+					string randomstr = UcUserManager.NextSecureNumber(10000000, 99999999).ToString();
 					DateTime createTime = DateTime.Now;
 					string key = createTime.ToString("yyyyMMddHHmmss");
 					string defaultPassword = EncryptExtension.DesEncrypt($"{role}#{randomstr}#0", key);
@@ -153,22 +152,6 @@ namespace Garretor.User.UI.UserControls.UserManager
 		private void btnCancel_Click(object sender, EventArgs e)
 		{
 			this.ParentForm.DialogResult = DialogResult.Cancel;
-		}
-		/// <summary>
-		/// 生成安全随机数
-		/// </summary>
-		/// <param name="minValue">下限(含)</param>
-		/// <param name="maxValue">上限(不含)</param>
-		/// <returns></returns>
-		private static int NextSecureNumber(int minValue, int maxValue)
-		{
-			byte[] buffer = new byte[4];
-			using (RandomNumberGenerator generator = RandomNumberGenerator.Create())
-			{
-				generator.GetBytes(buffer);
-			}
-			uint range = (uint)(maxValue - minValue);
-			return minValue + (int)(BitConverter.ToUInt32(buffer, 0) % range);
 		}
 	}
 }

@@ -253,7 +253,7 @@ namespace Garretor.User.UI.UserControls.UserManager
 		/// <param name="minValue">下限(含)</param>
 		/// <param name="maxValue">上限(不含)</param>
 		/// <returns></returns>
-		private static int NextSecureNumber(int minValue, int maxValue)
+		internal static int NextSecureNumber(int minValue, int maxValue)
 		{
 			byte[] buffer = new byte[4];
 			using (RandomNumberGenerator generator = RandomNumberGenerator.Create())
