@@ -32,7 +32,18 @@ namespace Garretor
                 Console.Error.WriteLine("用法: Garretor.exe login|lock|users|userlog|product|report|linkwaitchart|eqpchart 开始 结束|processchart 开始 结束");
                 Environment.Exit(1);
             }
-            Application.Run(form);
+            Run(form);
+        }
+
+        /// <summary>
+        /// 显示画面：登录画面与维护锁定画面中一样以对话框显示，登录成功或取消即关闭
+        /// </summary>
+        internal static void Run(Form form)
+        {
+            if (form is FrmUserLogin)
+                form.ShowDialog();
+            else
+                Application.Run(form);
         }
 
         /// <summary>

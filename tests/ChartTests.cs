@@ -197,15 +197,16 @@ namespace Garretor.Tests
         public void LinkWaitChartSumsWaitPerLinkType()
         {
             Db.Clear();
-            LinkWait(LinkType.UpStream, 8, 300);
+            // 上游一次26小时5分的待机，合计超过一天
+            LinkWait(LinkType.UpStream, 8, 93900);
             LinkWait(LinkType.DownStream, 9, 120);
             LinkWait(LinkType.UpStream, 10, 630);
             Ui.Run(() =>
             {
                 var form = Open<FrmLinkWaitsChart>(() => FrmLinkWaitsChart.IsComplete, "chartLinkWait", "linkwaitchart");
                 var series = Ui.Field<Chart>(form, "chartLinkWait").Series["Series1"];
-                Assert.Equal(new[] { "00:15:30【UpStream】", "00:02:00【DownStream】" }, series.Points.Select(p => p.LegendText));
-                Assert.Equal(new[] { 930d, 120d }, Ys(series));
+                Assert.Equal(new[] { "01天02:15:30【UpStream】", "00天00:02:00【DownStream】" }, series.Points.Select(p => p.LegendText));
+                Assert.Equal(new[] { 94530d, 120d }, Ys(series));
                 form.Close();
                 Assert.False(FrmLinkWaitsChart.IsVisible);
             });

@@ -80,13 +80,16 @@ namespace Garretor.Tests
             AddUser("newbie", "83920174", 0);
             Ui.Run(() =>
             {
+                // 以启动方式显示登录画面，返回即画面已关闭
+                Ui.When<FrmUserLogin>(f => Login(f, "newbie", "123456"));
                 Ui.When<FrmFristPasswordReset>(f => SetPassword(f, "abc12345", "abc12345"));
-                Login(ShowLogin(), "newbie", "123456");
+                Program.Run(Program.CreateForm(new[] { "login" }));
                 Assert.Equal(new[] { "密码初始设置完成！请重新登录!" }, Ui.Messages);
                 Assert.Null(GlobalUserManager.Instance.CurrentUserInfo);
 
-                var form = ShowLogin();
-                Login(form, "newbie", "abc12345");
+                var form = Program.CreateForm(new[] { "login" });
+                Ui.When<FrmUserLogin>(f => Login(f, "newbie", "abc12345"));
+                Program.Run(form);
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 Assert.Single(Ui.Messages);
             });

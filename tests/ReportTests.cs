@@ -88,6 +88,21 @@ namespace Garretor.Tests
         }
 
         [Fact]
+        public void WaitOverTwoHourBoundariesCountsInEveryHourItCovers()
+        {
+            Db.Clear();
+            Wait(0, Day.AddHours(21).AddMinutes(10), Day.AddHours(23).AddMinutes(50));
+            Wait(1, Day.AddHours(21).AddMinutes(30), Day.AddHours(23).AddMinutes(15));
+            Ui.Run(() =>
+            {
+                var report = OpenReport();
+                Search(report, Day.AddHours(21), Day.AddDays(1));
+                Assert.Equal(new[] { 50, 60, 50, 160 }, Rows(report).Select(r => (int)r.UpStreamWait.TotalMinutes));
+                Assert.Equal(new[] { 30, 60, 15, 105 }, Rows(report).Select(r => (int)r.DownStreamWait.TotalMinutes));
+            });
+        }
+
+        [Fact]
         public void DayAndNightShiftsComeFromTheSettings()
         {
             Db.Clear();

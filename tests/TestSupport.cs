@@ -166,7 +166,8 @@ namespace Garretor.Tests
                     _handled.Add(form);
                     var action = _formActions[index].Item2;
                     _formActions.RemoveAt(index);
-                    action(form);
+                    // 在计时器事件之外处理，使其中弹出的模态窗体与消息框仍能被应答
+                    form.BeginInvoke(action, form);
                 }
             }
         }

@@ -101,7 +101,7 @@ namespace Garretor.Dispenser.UI.Forms.LinkWaits
                         if (linkWaitKeyPairs.ContainsKey(point.AxisLabel))
                         {
                             var time = linkWaitKeyPairs[point.AxisLabel];
-                            point.LegendText = $"{time.Hours:00}:{time.Minutes:00}:{time.Seconds:00}【{point.AxisLabel}】";
+                            point.LegendText = $"{time.Days:00}天{time.Hours:00}:{time.Minutes:00}:{time.Seconds:00}【{point.AxisLabel}】";
                         }
                     });
                 });

@@ -465,8 +465,8 @@ namespace Garretor.Dispenser.UI.UserControls.Reports
             var downStreamList = dataList.Where(w => w.LinkType.Equals(LinkType.DownStream)).ToList();
 
             // This loop starts at startTime itself rather than the whole hour; the boundary is
-            // rounded down inside. Only the first straddling wait per boundary and direction is
-            // split.
+            // rounded down inside. At each boundary the last straddling piece per direction, the
+            // remainder left by the previous split, is split again.
             for (DateTime dt = startTime; dt <= endTime.AddHours(1); dt = dt.AddHours(1))
             {
                 var tmpTime = DateTime.Parse($"{dt:yyyy-MM-dd HH}:00:00");
@@ -474,7 +474,7 @@ namespace Garretor.Dispenser.UI.UserControls.Reports
                 // boundary, so that the per-hour filter, which only keeps waits wholly inside one
                 // hour, still counts both parts. The original record stays in the list, but it
                 // spans the boundary and so never matches any single hour.
-                var tmp1 = upStreamList.FirstOrDefault(f => f.WaitStartTime < tmpTime && f.WaitEndTime > tmpTime);
+                var tmp1 = upStreamList.LastOrDefault(f => f.WaitStartTime < tmpTime && f.WaitEndTime > tmpTime);
                 if (tmp1 != null)
                 {
                     upStreamList.Add(new LinkWaitModel()
@@ -492,7 +492,7 @@ namespace Garretor.Dispenser.UI.UserControls.Reports
                     });
                 }
 
-                var tmp2 = downStreamList.FirstOrDefault(f => f.WaitStartTime < tmpTime && f.WaitEndTime > tmpTime);
+                var tmp2 = downStreamList.LastOrDefault(f => f.WaitStartTime < tmpTime && f.WaitEndTime > tmpTime);
                 if (tmp2 != null)
                 {
                     downStreamList.Add(new LinkWaitModel()

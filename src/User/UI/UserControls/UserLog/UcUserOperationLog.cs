@@ -416,8 +416,8 @@ namespace Garretor.User.UI.UserControls.UserLog
             // 
             AutoScaleDimensions = new SizeF(6F, 12F);
             AutoScaleMode = AutoScaleMode.Font;
-            Controls.Add(panelFooter);
             Controls.Add(DgvMain);
+            Controls.Add(panelFooter);
             Controls.Add(tlpHeader);
             Controls.Add(dataGridView1);
             Name = "UcUserOperationLog";
