@@ -112,6 +112,9 @@ namespace Garretor.Tests
                 Assert.Equal(Screen.PrimaryScreen.Bounds.Size, form.Size);
                 Assert.True(WindowsHookExtension.IsKeyboardIntercept);
                 Assert.Null(GlobalUserManager.Instance.CurrentUserInfo);
+                // 第二行提示在电源图片右侧，与第一行提示对齐
+                var screen = Ui.Field<Panel>(form, "panelMain").Controls[0];
+                Assert.Equal(Ui.Field<Label>(screen, "txtTip1").Left, Ui.Field<Label>(screen, "txtTip2").Left);
                 form.Close();
                 Assert.False(WindowsHookExtension.IsKeyboardIntercept);
             });
@@ -150,6 +153,8 @@ namespace Garretor.Tests
             AddUser("worker1", "pass1234", 1);
             AddUser("stranger", "pass1234", 1, "LINE2|OTHERPC");
             AddUser("newbie", "83920174", 0);
+            AddUser("broken", "pass1234", 1);
+            Db.Execute("UPDATE UserEntity SET Password = 'broken' WHERE Username = 'broken'");
             Ui.Run(() =>
             {
                 var form = ShowLogin();
@@ -157,7 +162,9 @@ namespace Garretor.Tests
                 Login(form, "worker1", "pass12345");
                 Login(form, "newbie", "83920174");
                 Login(form, "stranger", "pass1234");
-                Assert.Equal(new[] { "登录用户不存在", "密码错误!", "密码错误!", "设备未对登录用户授权，请联系管理员申请权限!" }, Ui.Messages);
+                Login(form, "broken", "pass1234");
+                Assert.Equal(new[] { "登录用户不存在", "密码错误!", "密码错误!", "设备未对登录用户授权，请联系管理员申请权限!" }, Ui.Messages.Take(4));
+                Assert.StartsWith("登录失败!原因：", Ui.Messages[4]);
                 Assert.True(form.Visible);
             });
             Assert.Null(GlobalUserManager.Instance.CurrentUserInfo);

@@ -150,6 +150,20 @@ namespace Garretor.Tests
                 Ui.Click(page, "BtnPrevious");
                 Assert.Equal("1111 第 2 / 3 页", PagerState(page));
                 Assert.Equal("u24", Names(log)[0]);
+                // 查询失败时提示，表格与页码不变
+                Db.Execute("ALTER TABLE UserOperationLog RENAME TO UserOperationLogOld");
+                try
+                {
+                    Ui.Click(page, "BtnNext");
+                    Ui.Pump(() => Ui.Messages.Count == 3);
+                }
+                finally
+                {
+                    Db.Execute("ALTER TABLE UserOperationLogOld RENAME TO UserOperationLog");
+                }
+                Assert.StartsWith("查询失败！", Ui.Messages[2]);
+                Assert.Equal("u24", Names(log)[0]);
+                Assert.Equal("1111 第 2 / 3 页", PagerState(page));
             });
         }
 

@@ -125,6 +125,8 @@ namespace Garretor.Tests
         public void EditChangesRoleAndKeepsPassword()
         {
             Db.Clear();
+            // 权限为0的用户不在列表中，也不打乱其后用户的位置
+            AddUser("hidden", "隐藏", 0);
             AddUser("op001", "张三", RoleType.操作员);
             Ui.Run(() =>
             {

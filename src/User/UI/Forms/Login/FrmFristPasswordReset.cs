@@ -130,6 +130,7 @@ namespace Garretor.User.UI.Forms.Login
             {
                 // On an exception the dialog is not closed.
                 Debug.WriteLine(ex.Message);
+                this.ShowMsg("密码初始设置失败!原因：" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -126,6 +126,7 @@ namespace Garretor.User.UI.Forms.Login
             catch (Exception ex)
             {
                 Debug.WriteLine(ex.Message);
+                this.ShowMsg("登录失败!原因：" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         private void UserLogin_KeyPress(object sender, KeyPressEventArgs e)

@@ -147,7 +147,7 @@ namespace Garretor.User.UI.UserControls.Components
                 _passwordShowIconVisible = value;
                 if (value==true)
                 {
-                   tableLayoutPanel1.Controls.Add(PasswordShowIconButton(), 1, 0);
+                   if (btnbtnPasswordShowIcon == null) tableLayoutPanel1.Controls.Add(PasswordShowIconButton(), 1, 0);
                    txtContent.PasswordChar = '*';
                 } 
                 else
@@ -156,6 +156,7 @@ namespace Garretor.User.UI.UserControls.Components
                     {
                         tableLayoutPanel1.Controls.Remove(btnbtnPasswordShowIcon);
                     } 
+                    btnbtnPasswordShowIcon?.Dispose();
                     btnbtnPasswordShowIcon = null;
                     txtContent.PasswordChar = '\0';
                 }
@@ -178,7 +179,7 @@ namespace Garretor.User.UI.UserControls.Components
                 _keyboardIconVisible = value;
                 if (value == true)
                 {
-                    tableLayoutPanel1.Controls.Add(KeyboardIconButton(), 2, 0);
+                    if (btnKeyboardIcon == null) tableLayoutPanel1.Controls.Add(KeyboardIconButton(), 2, 0);
                 }
                 else
                 {
@@ -186,6 +187,7 @@ namespace Garretor.User.UI.UserControls.Components
                     {
                         tableLayoutPanel1.Controls.Remove(btnKeyboardIcon);
                     }
+                    btnKeyboardIcon?.Dispose();
                     btnKeyboardIcon = null;
                 }
                 this.Invalidate();

@@ -59,7 +59,7 @@ namespace Garretor.User.UI.UserControls.Lock
             tlpMain.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 10F));
             tlpMain.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 55F));
             tlpMain.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 5F));
-            tlpMain.Controls.Add(txtTip2, 2, 5);
+            tlpMain.Controls.Add(txtTip2, 3, 5);
             tlpMain.Controls.Add(pictureBox2, 1, 5);
             tlpMain.Controls.Add(panel4, 4, 1);
             tlpMain.Controls.Add(panel2, 0, 3);

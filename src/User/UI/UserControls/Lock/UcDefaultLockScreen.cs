@@ -21,6 +21,7 @@ namespace Garretor.User.UI.UserControls.Lock
         {
             var frm = new FrmUserLogin("用户登录", FormStartPosition.CenterScreen);
             var result = frm.ShowDialog();
+            frm.Dispose();
             if (result == DialogResult.OK)
             {
                 ParentForm.DialogResult = DialogResult.OK;

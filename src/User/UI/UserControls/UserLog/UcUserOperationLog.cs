@@ -97,6 +97,7 @@ namespace Garretor.User.UI.UserControls.UserLog
             catch (Exception ex)
             {
                 Debug.WriteLine(ex.Message);
+                MessageBoxWarning("查询失败！" + ex.Message);
             }
         }
 

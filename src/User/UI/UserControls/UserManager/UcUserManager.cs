@@ -76,14 +76,16 @@ namespace Garretor.User.UI.UserControls.UserManager
 							LastLogout = user.LastLogout.ToString("yyyy-MM-dd HH:mm:ss"),
 							Remark = user.Remark
 						});
-						userPairs.Add(user.Username, index++);
+						userPairs.Add(user.Username, index);
 					}
+					index++;
 				});
 				return userInfos;
 			}
 			catch (Exception ex)
 			{
 				Debug.WriteLine(ex.Message);
+				MessageBox.Show(ex.Message);
 				return new List<UserInfo>();
 			}
 		}
@@ -282,10 +284,9 @@ namespace Garretor.User.UI.UserControls.UserManager
 						string key = string.Empty;
 						string randomstr = string.Empty;
 						string json = userEntities.ToJson();
-						Random random = new Random();
 						for (int i = 0; i < 8; i++)
 						{
-							char c = (char)random.Next(60, 132);
+							char c = (char)NextSecureNumber(60, 132);
 							randomstr += c.ToString();
 							key += ((byte)c).ToString("x2");
 						}
@@ -335,11 +336,22 @@ namespace Garretor.User.UI.UserControls.UserManager
 		/// <param name="filePath">文件路径</param>
 		private async void Importdat(string filePath)
 		{
-			FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.ReadWrite);
-			long bufflength = fileStream.Length;
-			byte[] readdatas = new byte[bufflength];
-			fileStream.Read(readdatas, 0, readdatas.Length);
-			fileStream.Close();
+			byte[] readdatas;
+			try
+			{
+				using (FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read))
+				{
+					long bufflength = fileStream.Length;
+					readdatas = new byte[bufflength];
+					fileStream.Read(readdatas, 0, readdatas.Length);
+					fileStream.Close();
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message);
+				return;
+			}
 			await Task.Run(() =>
 			{
 				try
@@ -366,14 +378,14 @@ namespace Garretor.User.UI.UserControls.UserManager
 							.ToList();                   // 转为List
 						normalUsers.ForEach((user) =>
 						{
-							((IUserManagerInternal)GlobalUserManager.Instance).InsertUser(user);
+							((IUserManagerInternal)GlobalUserManager.Instance).InsertUser(user).GetAwaiter().GetResult();
 							((IUserManagerInternal)GlobalUserManager.Instance).InsertModifyLog(new UserModifyLog()
 							{
 								UserName = "厂商",
 								TargetUser = user.Username,
 								UserModify = (ushort)Enums.UserModify.新增,
 								ModifyItems = $"导入用户-{user.Username}"
-							});
+							}).GetAwaiter().GetResult();
 						});
 					}
 					return (true, "导入成功");
@@ -395,7 +407,7 @@ namespace Garretor.User.UI.UserControls.UserManager
 				this.txtInfo.Text = string.Empty;
 				this.btnSearch_Click(this.btnSearch, new EventArgs());
 				MessageBox.Show(result.Result.Item2);
-			});
+			}, TaskScheduler.FromCurrentSynchronizationContext());
 		}
 		/// <summary>
 		/// 导入excel
@@ -482,7 +494,7 @@ namespace Garretor.User.UI.UserControls.UserManager
 				{
 					this.ShowMsg("Excel解读失败!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}
-			});
+			}, TaskScheduler.FromCurrentSynchronizationContext()).Unwrap();
 		}
 		/// <summary>
 		/// 搜索按钮触发
@@ -563,7 +575,7 @@ namespace Garretor.User.UI.UserControls.UserManager
 				dataTable.Columns.Add(new DataColumn("设备组"));
 				dataTable.Columns.Add(new DataColumn("备注"));
 				ExcelExtension.Export(fileDialog.FileName, dataTable);
-				this.ShowMsg("导出模板成功!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				this.ShowMsg("导出模板成功!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
 		}
 	}
