@@ -91,6 +91,23 @@ namespace Garretor.Tests
             Ui.When(action);
         }
 
+        /// <summary>
+        /// 导入文件，等到结果消息；其间在后台线程操作控件即报错
+        /// </summary>
+        private static void Import(UcUserManager manager, string path, Func<string, bool> message)
+        {
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                WhenFileDialog(path);
+                ClickAndWait(manager, "btnImport", message);
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = false;
+            }
+        }
+
         private static string TempFile(string extension)
         {
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extension);
@@ -205,8 +222,11 @@ namespace Garretor.Tests
             Ui.Run(() =>
             {
                 var manager = Open();
-                WhenFileDialog(path);
-                ClickAndWait(manager, "btnImport", m => m == "导入成功");
+                // 名录文件被其他程序只读打开时也能导入
+                using (File.Open(path, FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
+                    Import(manager, path, m => m == "导入成功");
+                }
                 Ui.Pump(() => Row(manager, "eng001") != null);
                 Assert.Equal(RoleType.工程师, Row(manager, "eng001").Cells["Colrole"].Value);
                 Assert.Equal(3, Grid(manager).Rows.Count);
@@ -238,8 +258,7 @@ namespace Garretor.Tests
                         (sheet.GetRow(r + 1) ?? sheet.CreateRow(r + 1)).CreateCell(c).SetCellValue(rows[r][c]);
                 using (var stream = File.Create(path))
                     workbook.Write(stream);
-                WhenFileDialog(path);
-                ClickAndWait(manager, "btnImport", m => m.StartsWith("失败行号："));
+                Import(manager, path, m => m.StartsWith("失败行号："));
                 Assert.StartsWith("失败行号：2\n", Ui.Messages.Last());
                 Ui.Pump(() => Row(manager, "eng001") != null);
                 Assert.Equal(RoleType.操作员, Row(manager, "op001").Cells["Colrole"].Value);
