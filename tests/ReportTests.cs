@@ -103,6 +103,22 @@ namespace Garretor.Tests
         }
 
         [Fact]
+        public void HourWithOnlyNgPartsKeepsThemInItsRowAndTheTotal()
+        {
+            Db.Clear();
+            Process(0, Day.AddHours(8).AddMinutes(10));
+            Process(1, Day.AddHours(9).AddMinutes(10));
+            Process(1, Day.AddHours(9).AddMinutes(20));
+            Ui.Run(() =>
+            {
+                var report = OpenReport();
+                Search(report, Day.AddHours(8), Day.AddHours(10));
+                Assert.Equal(new[] { 1, 0, 1 }, Rows(report).Select(r => r.ResultOK));
+                Assert.Equal(new[] { 0, 2, 2 }, Rows(report).Select(r => r.ResultNG));
+            });
+        }
+
+        [Fact]
         public void DayAndNightShiftsComeFromTheSettings()
         {
             Db.Clear();

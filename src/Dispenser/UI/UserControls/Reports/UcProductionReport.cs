@@ -290,13 +290,13 @@ namespace Garretor.Dispenser.UI.UserControls.Reports
         List<ProductionReportModel> GetProcessDataList(DateTime startTime, DateTime endTime)
         {
             StringBuilder sql = new StringBuilder();
-            // The OK counts drive the LEFT JOIN, so an hour with NG parts but no OK parts produces
-            // no row and then shows zero for both counts.
+            // Every hour with parts drives the LEFT JOIN and counts its OK parts, so an hour with
+            // NG parts but no OK parts still gets its row, with zero OK.
             sql.Append("SELECT a.CurrentDate,a.CurrentHour,SUM(a.OK) AS ResultOK,IFNULL(SUM(b.NG),0) AS ResultNG ")
                 .Append("FROM (")
-                .Append("SELECT strftime('%Y-%m-%d',CurrentTime) AS CurrentDate,strftime('%H',CurrentTime) AS CurrentHour,count(Id) AS OK ")
+                .Append("SELECT strftime('%Y-%m-%d',CurrentTime) AS CurrentDate,strftime('%H',CurrentTime) AS CurrentHour,count(CASE WHEN ProcessResult=0 THEN Id END) AS OK ")
                 .Append("FROM ProcessDataEntity ")
-                .Append("WHERE CurrentTime BETWEEN @StartTime AND @EndTime AND ProcessResult=0 ")
+                .Append("WHERE CurrentTime BETWEEN @StartTime AND @EndTime ")
                 .Append("GROUP BY CurrentDate,CurrentHour ")
                 .Append(") AS a ")
                 .Append("LEFT JOIN (")
