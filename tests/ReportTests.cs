@@ -119,6 +119,20 @@ namespace Garretor.Tests
         }
 
         [Fact]
+        public void WaitAroundTheWholeRangeCountsOnce()
+        {
+            Db.Clear();
+            // 查询08:10-08:50整个落在一次08:05-08:55的待机之内
+            Wait(0, Day.AddHours(8).AddMinutes(5), Day.AddHours(8).AddMinutes(55));
+            Ui.Run(() =>
+            {
+                var report = OpenReport();
+                Search(report, Day.AddHours(8).AddMinutes(10), Day.AddHours(8).AddMinutes(50));
+                Assert.Equal(new[] { 50, 50 }, Rows(report).Select(r => (int)r.UpStreamWait.TotalMinutes));
+            });
+        }
+
+        [Fact]
         public void DayAndNightShiftsComeFromTheSettings()
         {
             Db.Clear();

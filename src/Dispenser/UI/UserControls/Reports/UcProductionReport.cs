@@ -445,14 +445,15 @@ namespace Garretor.Dispenser.UI.UserControls.Reports
                 .Where(w => w.WaitStartTime >= startTime && w.WaitEndTime <= endTime)
                 .ToSql();
 
-            // Waits that began before the range but end inside it, and waits that begin inside but
-            // end after it, are fetched too so that their in-range parts can be split out below.
+            // Waits that began before the range and reach into it, and waits that begin inside but
+            // end after it, are fetched too so that their in-range parts can be split out below. A
+            // wait around the whole range is only in the first of these, so it is fetched once.
             var sql2 = GlobalManager.Instance.FreeSql.Select<LinkWaitEntity>()
                 .Where(w => w.WaitStartTime < startTime && w.WaitEndTime >= startTime)
                 .ToSql();
 
             var sql3 = GlobalManager.Instance.FreeSql.Select<LinkWaitEntity>()
-                .Where(w => w.WaitStartTime <= endTime && w.WaitEndTime > endTime)
+                .Where(w => w.WaitStartTime >= startTime && w.WaitStartTime <= endTime && w.WaitEndTime > endTime)
                 .ToSql();
 
             var dataList = GlobalManager.Instance.FreeSql.Select<LinkWaitEntity>()
