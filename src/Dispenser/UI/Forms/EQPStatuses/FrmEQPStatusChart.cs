@@ -83,6 +83,8 @@ namespace Garretor.Dispenser.UI.Forms.EQPStatuses
             });
 
             LoadDataListAsync(sender as BackgroundWorker);
+            // A load whose form is closing ends as cancelled.
+            e.Cancel = (sender as BackgroundWorker).CancellationPending;
         }
 
         private void bwStatus_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -93,6 +95,8 @@ namespace Garretor.Dispenser.UI.Forms.EQPStatuses
 
         private void bwStatus_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // FormClosing has already released the shared flag, and a new form may hold it by now.
+            if (e.Cancelled) return;
             pbStatus.Visible = false;
             chartStatus.Visible = true;
 
@@ -131,6 +135,8 @@ namespace Garretor.Dispenser.UI.Forms.EQPStatuses
 
                 for (int i = 0; i < statusList.Count; i++)
                 {
+                    // A load whose form is closing stops here, and draws no charts.
+                    if (backWorker.CancellationPending) return;
                     // A Status value outside the enum yields its number as the name. It counts in
                     // the doughnut but matches no column series.
                     string strStatus = ((TEQPStatusType)Enum.ToObject(typeof(TEQPStatusType), statusList[i].Status)).ToString();
@@ -208,6 +214,7 @@ namespace Garretor.Dispenser.UI.Forms.EQPStatuses
                     backWorker.ReportProgress(pbStatus.Value + gap);
                 }
 
+                if (backWorker.CancellationPending) return;
                 backWorker.ReportProgress(90);
 
                 // The charts must be built on the UI thread. Progress 100 can be reported before
@@ -338,7 +345,7 @@ namespace Garretor.Dispenser.UI.Forms.EQPStatuses
         private void FrmEQPStatusChart_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Resetting IsComplete lets another form of this type start a load even if this worker
-            // has not finished.
+            // has not finished; that worker then stops and leaves the flag alone.
             bwStatus.CancelAsync();
             IsVisible = false;
             IsComplete = true;

@@ -72,6 +72,8 @@ namespace Garretor.Dispenser.UI.Forms.LinkWaits
                 Dictionary<string, TimeSpan> linkWaitKeyPairs = new Dictionary<string, TimeSpan>();
                 dataList.ForEach(data =>
                 {
+                    // A load whose form is closing skips the rest, and draws no chart.
+                    if (backWorker.CancellationPending) return;
                     string strLinkType = data.LinkType.ToString();
                     if (linkWaitKeyPairs.ContainsKey(strLinkType))
                     {
@@ -87,6 +89,7 @@ namespace Garretor.Dispenser.UI.Forms.LinkWaits
                     backWorker.ReportProgress(Math.Min(pbLinkWait.Value + gap, 90));
                 });
 
+                if (backWorker.CancellationPending) return;
                 backWorker.ReportProgress(90);
 
                 // The chart must be filled on the UI thread. Progress 100 can be reported before
@@ -114,6 +117,11 @@ namespace Garretor.Dispenser.UI.Forms.LinkWaits
                 // and resets the flag.
                 System.Diagnostics.Debug.WriteLine(ex.Message);
             }
+            finally
+            {
+                // A load whose form is closing ends as cancelled.
+                e.Cancel = backWorker.CancellationPending;
+            }
         }
 
         private void bwLinkWait_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
@@ -124,6 +132,8 @@ namespace Garretor.Dispenser.UI.Forms.LinkWaits
 
         private void bwLinkWait_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            // FormClosing has already released the shared flag, and a new form may hold it by now.
+            if (e.Cancelled) return;
             pbLinkWait.Visible = false;
             chartLinkWait.Visible = true;
 
@@ -133,7 +143,7 @@ namespace Garretor.Dispenser.UI.Forms.LinkWaits
         private void FrmLinkWaitsChart_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Resetting IsComplete lets another form start a load even if this worker has not
-            // finished.
+            // finished; that worker then stops and leaves the flag alone.
             bwLinkWait.CancelAsync();
             IsVisible = false;
             IsComplete = true;

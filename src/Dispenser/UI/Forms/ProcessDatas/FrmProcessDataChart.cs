@@ -36,7 +36,8 @@ namespace Garretor.Dispenser.UI.Forms.ProcessDatas
         private void FrmProcessDataChart_Load(object sender, EventArgs e)
         {
             // IsComplete is static, so a load running in any open instance of this form blocks a
-            // new load here. FormClosing sets it back to true even while a load is still running.
+            // new load here. FormClosing sets it back to true even while a load is still running;
+            // that load then stops and leaves the flag alone.
             if (IsComplete)
             {
                 IsComplete = false;
@@ -67,6 +68,8 @@ namespace Garretor.Dispenser.UI.Forms.ProcessDatas
             // DoWork runs off the UI thread, so controls are only touched through BeginInvoke.
             this.BeginInvoke(new Action(() => { pbProcess.Visible = true; chartProcess.Visible = false; chartProcessFlow.Visible = false; }));
             LoadDataListAsync(sender as BackgroundWorker);
+            // A load whose form is closing ends as cancelled.
+            e.Cancel = (sender as BackgroundWorker).CancellationPending;
         }
 
         private void bwProcess_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -76,6 +79,8 @@ namespace Garretor.Dispenser.UI.Forms.ProcessDatas
 
         private void bwProcess_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // FormClosing has already released the shared flag, and a new form may hold it by now.
+            if (e.Cancelled) return;
             pbProcess.Visible = false;
             chartProcess.Visible = true;
             chartProcessFlow.Visible = true;
@@ -128,6 +133,8 @@ namespace Garretor.Dispenser.UI.Forms.ProcessDatas
                 }
                 dataList.ForEach(data =>
                 {
+                    // A load whose form is closing skips the rest, and draws no charts.
+                    if (backWorker.CancellationPending) return;
                     var okNum = 0;
                     var ngNum = 0;
                     switch (data.ProcessResult)
@@ -170,6 +177,7 @@ namespace Garretor.Dispenser.UI.Forms.ProcessDatas
                     // reported. The cap keeps it at 90 or below until the charts are queued.
                     backWorker.ReportProgress(Math.Min(pbProcess.Value + progressStep, 90));
                 });
+                if (backWorker.CancellationPending) return;
                 backWorker.ReportProgress(90);
                 // Both charts are built on the UI thread. Progress reaches 100 as soon as these
                 // calls are queued, which can be before the drawing is done.
