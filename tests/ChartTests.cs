@@ -86,7 +86,7 @@ namespace Garretor.Tests
                 var pie = Ui.Field<Chart>(form, "chartStatus");
                 Assert.False(form.IsDisposed);
                 Assert.Empty(pie.Series);
-                Assert.Empty(Ui.Messages);
+                Assert.StartsWith("设备状态图表加载失败！", Assert.Single(Ui.Messages));
 
                 // 范围内只有一条状态：从整点算到下一个整点
                 var sql = $"SELECT * FROM EQPCurrentStatusEntity WHERE CurrentTime BETWEEN '2026-12-01 08:00:00.000' AND '2026-12-01 09:00:00.000'";

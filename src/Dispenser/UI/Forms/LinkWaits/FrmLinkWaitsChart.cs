@@ -113,9 +113,10 @@ namespace Garretor.Dispenser.UI.Forms.LinkWaits
             }
             catch (Exception ex)
             {
-                // Any failure only goes to debug output. RunWorkerCompleted still shows the chart
-                // and resets the flag.
+                // Any failure is shown to the user on the UI thread unless the form is closing.
+                // RunWorkerCompleted still shows the chart and resets the flag.
                 System.Diagnostics.Debug.WriteLine(ex.Message);
+                if (!backWorker.CancellationPending) this.BeginInvoke(() => FormExtensions.ShowMsg(this, "上下游等待图表加载失败！" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning));
             }
             finally
             {

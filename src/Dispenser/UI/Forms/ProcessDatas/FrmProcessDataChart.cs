@@ -188,6 +188,8 @@ namespace Garretor.Dispenser.UI.Forms.ProcessDatas
             catch (Exception ex)
             {
                 Debug.WriteLine(ex.Message);
+                // The user is told on the UI thread, unless the form is closing.
+                if (!backWorker.CancellationPending) this.BeginInvoke(new Action(() => this.ShowMsg("制程图表加载失败！" + ex.Message)));
             }
         }
 

@@ -284,6 +284,7 @@ namespace Garretor.Dispenser.UI.UserControls.Reports
             catch (Exception ex)
             {
                 Debug.WriteLine(ex.Message);
+                this.MessageBoxWarning("查询失败！" + ex.Message);
             }
         }
 
