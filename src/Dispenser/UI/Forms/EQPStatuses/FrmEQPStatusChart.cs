@@ -116,6 +116,7 @@ namespace Garretor.Dispenser.UI.Forms.EQPStatuses
                 {
                     FormExtensions.ShowMsg(this, "SQL content is None!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.Close();
+                    return;
                 }
 
                 // Only CurrentTime and Status are mapped. Rows are sorted by time because each
