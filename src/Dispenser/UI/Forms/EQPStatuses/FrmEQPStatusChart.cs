@@ -126,9 +126,9 @@ namespace Garretor.Dispenser.UI.Forms.EQPStatuses
 
                 backWorker.ReportProgress(10);
 
-                // Integer division, so Floor changes nothing. For example, 400 rows give a step of
-                // 5 per row, and under 80 rows give 0.
-                int gap = (int)Math.Floor((double)(statusList.Count / 80));
+                // Spreads the 10 to 90 percent band over the rows: 400 rows give a step of 0.2 per
+                // row, and 40 rows give 2.
+                double gap = 80d / statusList.Count;
                 Dictionary<string, TimeSpan> statusKeyPairs = new Dictionary<string, TimeSpan>();
                 // An empty result throws here; it is caught below, and no chart is drawn.
                 DateTime firstHour = new DateTime(statusList[0].CurrentTime.Year, statusList[0].CurrentTime.Month, statusList[0].CurrentTime.Day, statusList[0].CurrentTime.Hour, 0, 0);
@@ -212,7 +212,7 @@ namespace Garretor.Dispenser.UI.Forms.EQPStatuses
                         }
                     });
 
-                    backWorker.ReportProgress(pbStatus.Value + gap);
+                    backWorker.ReportProgress(10 + (int)((i + 1) * gap));
                 }
 
                 if (backWorker.CancellationPending) return;

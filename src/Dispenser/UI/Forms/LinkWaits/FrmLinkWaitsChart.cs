@@ -65,9 +65,10 @@ namespace Garretor.Dispenser.UI.Forms.LinkWaits
 
                 backWorker.ReportProgress(10);
 
-                // Spreads the 10 to 90 percent band over the records: 400 records give a step of 5
-                // per record, and under 80 records give 0.
-                int gap = (int)Math.Floor((double)dataList.Count / 80);
+                // Spreads the 10 to 90 percent band over the records: 400 records give a step of
+                // 0.2 per record, and 40 records give 2.
+                double gap = 80d / dataList.Count;
+                int doneCount = 0;
                 // Only the link types that have a record get a slice.
                 Dictionary<string, TimeSpan> linkWaitKeyPairs = new Dictionary<string, TimeSpan>();
                 dataList.ForEach(data =>
@@ -84,9 +85,8 @@ namespace Garretor.Dispenser.UI.Forms.LinkWaits
                         linkWaitKeyPairs.Add(strLinkType, data.WaitEndTime - data.WaitStartTime);
                     }
 
-                    // Reads pbLinkWait.Value from the worker thread, so it can lag behind what has
-                    // been reported; the cap keeps it at 90 or below until the chart is queued.
-                    backWorker.ReportProgress(Math.Min(pbLinkWait.Value + gap, 90));
+                    // The cap keeps it at 90 or below until the chart is queued.
+                    backWorker.ReportProgress(Math.Min(10 + (int)(++doneCount * gap), 90));
                 });
 
                 if (backWorker.CancellationPending) return;

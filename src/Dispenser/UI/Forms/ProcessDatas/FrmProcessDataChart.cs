@@ -112,9 +112,9 @@ namespace Garretor.Dispenser.UI.Forms.ProcessDatas
                 dataList.Sort((ProcessDataEntity a, ProcessDataEntity b) => { return a.UnitId.CompareTo(b.UnitId); });
                 backWorker.ReportProgress(10);
                 // Spreads the 10 to 90 percent band over the records: with 400 records each one
-                // adds 5 percent. With fewer than 80 records the step is 0 and the bar jumps from
-                // 10 straight to 90.
-                var progressStep = (int)Math.Floor(((double)dataList.Count / 80));
+                // adds 0.2 percent, and with 40 records each one adds 2.
+                var progressStep = 80d / dataList.Count;
+                var doneCount = 0;
 
                 var processKeyPairs = new Dictionary<string, int[]>();
                 // Buckets start at the whole hour of the range start, so a start of 09:40 gives a
@@ -172,10 +172,8 @@ namespace Garretor.Dispenser.UI.Forms.ProcessDatas
                             eachTimeProcessKeyPairs[keyTime].Add(data.UnitId, new[] { okNum, ngNum });
                         }
                     }
-                    // Reads pbProcess.Value from the worker thread, and progress events are queued
-                    // to the UI thread, so this value can lag behind what has already been
-                    // reported. The cap keeps it at 90 or below until the charts are queued.
-                    backWorker.ReportProgress(Math.Min(pbProcess.Value + progressStep, 90));
+                    // The cap keeps it at 90 or below until the charts are queued.
+                    backWorker.ReportProgress(Math.Min(10 + (int)(++doneCount * progressStep), 90));
                 });
                 if (backWorker.CancellationPending) return;
                 backWorker.ReportProgress(90);
