@@ -55,7 +55,7 @@ namespace Garretor.Tests
             {
                 var form = Open<FrmEQPStatusChart<EQPStatusType>>(() => FrmEQPStatusChart<EQPStatusType>.IsComplete, "chartStatus", "eqpchart", "2026-12-01 07:00", "2026-12-01 19:00");
                 var pie = Ui.Field<Chart>(form, "chartStatus");
-                Assert.Equal(new[] { "01:40:00【Canceled】", "01:20:00【Occupied】" }, pie.Series[0].Points.Select(p => p.LegendText));
+                Assert.Equal(new[] { "00天01:40:00【Canceled】", "00天01:20:00【Occupied】" }, pie.Series[0].Points.Select(p => p.LegendText));
                 Assert.Equal(new[] { 6000d, 4800d }, Ys(pie.Series[0]));
                 Assert.Equal(new[] { Color.Gold, Color.MediumSeaGreen }, pie.Series[0].Points.Select(p => p.Color));
                 Assert.Equal("总机台时间：00天03:00:00", pie.Titles[0].Text);
@@ -93,7 +93,7 @@ namespace Garretor.Tests
                 form.FrmEQPStatusChart_ReLoad(Tuple.Create(sql, Day.AddHours(8), Day.AddHours(9)));
                 Ui.Pump(() => FrmEQPStatusChart<EQPStatusType>.IsComplete && pie.Visible);
                 Ui.Pump(200);
-                Assert.Equal(new[] { "01:00:00【Occupied】" }, pie.Series[0].Points.Select(p => p.LegendText));
+                Assert.Equal(new[] { "00天01:00:00【Occupied】" }, pie.Series[0].Points.Select(p => p.LegendText));
                 form.Close();
                 Assert.False(FrmEQPStatusChart<EQPStatusType>.IsVisible);
             });

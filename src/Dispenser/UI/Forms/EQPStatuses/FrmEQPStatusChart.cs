@@ -273,7 +273,7 @@ namespace Garretor.Dispenser.UI.Forms.EQPStatuses
                 if (statusKeyPairs.ContainsKey(point.AxisLabel))
                 {
                     var time = statusKeyPairs[point.AxisLabel];
-                    point.LegendText = $"{time.Hours:00}:{time.Minutes:00}:{time.Seconds:00}【{point.AxisLabel}】";
+                    point.LegendText = $"{time.Days:00}天{time.Hours:00}:{time.Minutes:00}:{time.Seconds:00}【{point.AxisLabel}】";
                     Color statusColor = GlobalAssets.Instance.GetEQPStatusColor(point.AxisLabel.ToUpper());
                     // default(Color) lets the Pastel palette pick a color for statuses without a
                     // defined one.
@@ -282,7 +282,7 @@ namespace Garretor.Dispenser.UI.Forms.EQPStatuses
                     holeTime = holeTime.Add(time);
                 }
             });
-            // The title includes Days because the total can exceed 24 hours.
+            // The legend and the title include Days because a time can exceed 24 hours.
             chartStatus.Titles[0].Text = $"总机台时间：{holeTime.Days:00}天{holeTime.Hours:00}:{holeTime.Minutes:00}:{holeTime.Seconds:00}";
         }
 
