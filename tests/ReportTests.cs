@@ -133,6 +133,23 @@ namespace Garretor.Tests
         }
 
         [Fact]
+        public void StatusChangedBetweenTheHourAndAStartOffTheHourHoldsFromTheStart()
+        {
+            Db.Clear();
+            // 08:10待机，查询从08:30起，08:45运行
+            Status(3, Day.AddHours(7));
+            Status(0, Day.AddHours(8).AddMinutes(10));
+            Status(3, Day.AddHours(8).AddMinutes(45));
+            Ui.Run(() =>
+            {
+                var report = OpenReport();
+                Search(report, Day.AddHours(8).AddMinutes(30), Day.AddHours(10));
+                Assert.Equal(new[] { 15, 0, 15 }, Rows(report).Select(r => (int)r.IdleTime.TotalMinutes));
+                Assert.Equal(new[] { 15, 60, 75 }, Rows(report).Select(r => (int)r.RunningTime.TotalMinutes));
+            });
+        }
+
+        [Fact]
         public void DayAndNightShiftsComeFromTheSettings()
         {
             Db.Clear();

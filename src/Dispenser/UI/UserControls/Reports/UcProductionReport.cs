@@ -362,8 +362,9 @@ namespace Garretor.Dispenser.UI.UserControls.Reports
                 var tmpTime = DateTime.Parse($"{dt:yyyy-MM-dd HH}:00:00");
                 // Because dataList is sorted newest first, the first row at or before the hour
                 // boundary is the status in force at that boundary, so each hour gets a synthetic
-                // change point and no interval spans two hours.
-                var tmp = dataList.FirstOrDefault(f => f.CurrentTime <= tmpTime);
+                // change point and no interval spans two hours. A boundary before startTime takes
+                // the status in force at startTime, where the first point is moved below.
+                var tmp = dataList.FirstOrDefault(f => f.CurrentTime <= (tmpTime < startTime ? startTime : tmpTime));
                 if (tmp != null)
                 {
                     newList.Add(new EQPCurrentStatusEntity()
