@@ -103,6 +103,53 @@ namespace Garretor.Tests
         }
 
         [Fact]
+        public void HourWithOnlyNgPartsKeepsThemInItsRowAndTheTotal()
+        {
+            Db.Clear();
+            Process(0, Day.AddHours(8).AddMinutes(10));
+            Process(1, Day.AddHours(9).AddMinutes(10));
+            Process(1, Day.AddHours(9).AddMinutes(20));
+            Ui.Run(() =>
+            {
+                var report = OpenReport();
+                Search(report, Day.AddHours(8), Day.AddHours(10));
+                Assert.Equal(new[] { 1, 0, 1 }, Rows(report).Select(r => r.ResultOK));
+                Assert.Equal(new[] { 0, 2, 2 }, Rows(report).Select(r => r.ResultNG));
+            });
+        }
+
+        [Fact]
+        public void WaitAroundTheWholeRangeCountsOnce()
+        {
+            Db.Clear();
+            // 查询08:10-08:50整个落在一次08:05-08:55的待机之内
+            Wait(0, Day.AddHours(8).AddMinutes(5), Day.AddHours(8).AddMinutes(55));
+            Ui.Run(() =>
+            {
+                var report = OpenReport();
+                Search(report, Day.AddHours(8).AddMinutes(10), Day.AddHours(8).AddMinutes(50));
+                Assert.Equal(new[] { 50, 50 }, Rows(report).Select(r => (int)r.UpStreamWait.TotalMinutes));
+            });
+        }
+
+        [Fact]
+        public void StatusChangedBetweenTheHourAndAStartOffTheHourHoldsFromTheStart()
+        {
+            Db.Clear();
+            // 08:10待机，查询从08:30起，08:45运行
+            Status(3, Day.AddHours(7));
+            Status(0, Day.AddHours(8).AddMinutes(10));
+            Status(3, Day.AddHours(8).AddMinutes(45));
+            Ui.Run(() =>
+            {
+                var report = OpenReport();
+                Search(report, Day.AddHours(8).AddMinutes(30), Day.AddHours(10));
+                Assert.Equal(new[] { 15, 0, 15 }, Rows(report).Select(r => (int)r.IdleTime.TotalMinutes));
+                Assert.Equal(new[] { 15, 60, 75 }, Rows(report).Select(r => (int)r.RunningTime.TotalMinutes));
+            });
+        }
+
+        [Fact]
         public void DayAndNightShiftsComeFromTheSettings()
         {
             Db.Clear();

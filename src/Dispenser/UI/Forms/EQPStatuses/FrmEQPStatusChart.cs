@@ -83,6 +83,8 @@ namespace Garretor.Dispenser.UI.Forms.EQPStatuses
             });
 
             LoadDataListAsync(sender as BackgroundWorker);
+            // A load whose form is closing ends as cancelled.
+            e.Cancel = (sender as BackgroundWorker).CancellationPending;
         }
 
         private void bwStatus_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -93,6 +95,8 @@ namespace Garretor.Dispenser.UI.Forms.EQPStatuses
 
         private void bwStatus_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // FormClosing has already released the shared flag, and a new form may hold it by now.
+            if (e.Cancelled) return;
             pbStatus.Visible = false;
             chartStatus.Visible = true;
 
@@ -112,6 +116,7 @@ namespace Garretor.Dispenser.UI.Forms.EQPStatuses
                 {
                     FormExtensions.ShowMsg(this, "SQL content is None!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.Close();
+                    return;
                 }
 
                 // Only CurrentTime and Status are mapped. Rows are sorted by time because each
@@ -121,9 +126,9 @@ namespace Garretor.Dispenser.UI.Forms.EQPStatuses
 
                 backWorker.ReportProgress(10);
 
-                // Integer division, so Floor changes nothing. For example, 400 rows give a step of
-                // 5 per row, and under 80 rows give 0.
-                int gap = (int)Math.Floor((double)(statusList.Count / 80));
+                // Spreads the 10 to 90 percent band over the rows: 400 rows give a step of 0.2 per
+                // row, and 40 rows give 2.
+                double gap = 80d / statusList.Count;
                 Dictionary<string, TimeSpan> statusKeyPairs = new Dictionary<string, TimeSpan>();
                 // An empty result throws here; it is caught below, and no chart is drawn.
                 DateTime firstHour = new DateTime(statusList[0].CurrentTime.Year, statusList[0].CurrentTime.Month, statusList[0].CurrentTime.Day, statusList[0].CurrentTime.Hour, 0, 0);
@@ -131,6 +136,8 @@ namespace Garretor.Dispenser.UI.Forms.EQPStatuses
 
                 for (int i = 0; i < statusList.Count; i++)
                 {
+                    // A load whose form is closing stops here, and draws no charts.
+                    if (backWorker.CancellationPending) return;
                     // A Status value outside the enum yields its number as the name. It counts in
                     // the doughnut but matches no column series.
                     string strStatus = ((TEQPStatusType)Enum.ToObject(typeof(TEQPStatusType), statusList[i].Status)).ToString();
@@ -205,9 +212,10 @@ namespace Garretor.Dispenser.UI.Forms.EQPStatuses
                         }
                     });
 
-                    backWorker.ReportProgress(pbStatus.Value + gap);
+                    backWorker.ReportProgress(10 + (int)((i + 1) * gap));
                 }
 
+                if (backWorker.CancellationPending) return;
                 backWorker.ReportProgress(90);
 
                 // The charts must be built on the UI thread. Progress 100 can be reported before
@@ -222,9 +230,11 @@ namespace Garretor.Dispenser.UI.Forms.EQPStatuses
             }
             catch (Exception ex)
             {
-                // Any failure only goes to debug output. RunWorkerCompleted still shows the chart
-                // and resets the flag.
+                // Any failure, an empty result included, is shown to the user on the UI thread
+                // unless the form is closing. RunWorkerCompleted still shows the chart and resets
+                // the flag.
                 System.Diagnostics.Debug.WriteLine(ex.Message);
+                if (!backWorker.CancellationPending) this.BeginInvoke(() => FormExtensions.ShowMsg(this, "设备状态图表加载失败！" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning));
             }
         }
 
@@ -263,7 +273,7 @@ namespace Garretor.Dispenser.UI.Forms.EQPStatuses
                 if (statusKeyPairs.ContainsKey(point.AxisLabel))
                 {
                     var time = statusKeyPairs[point.AxisLabel];
-                    point.LegendText = $"{time.Hours:00}:{time.Minutes:00}:{time.Seconds:00}【{point.AxisLabel}】";
+                    point.LegendText = $"{time.Days:00}天{time.Hours:00}:{time.Minutes:00}:{time.Seconds:00}【{point.AxisLabel}】";
                     Color statusColor = GlobalAssets.Instance.GetEQPStatusColor(point.AxisLabel.ToUpper());
                     // default(Color) lets the Pastel palette pick a color for statuses without a
                     // defined one.
@@ -272,7 +282,7 @@ namespace Garretor.Dispenser.UI.Forms.EQPStatuses
                     holeTime = holeTime.Add(time);
                 }
             });
-            // The title includes Days because the total can exceed 24 hours.
+            // The legend and the title include Days because a time can exceed 24 hours.
             chartStatus.Titles[0].Text = $"总机台时间：{holeTime.Days:00}天{holeTime.Hours:00}:{holeTime.Minutes:00}:{holeTime.Seconds:00}";
         }
 
@@ -338,7 +348,7 @@ namespace Garretor.Dispenser.UI.Forms.EQPStatuses
         private void FrmEQPStatusChart_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Resetting IsComplete lets another form of this type start a load even if this worker
-            // has not finished.
+            // has not finished; that worker then stops and leaves the flag alone.
             bwStatus.CancelAsync();
             IsVisible = false;
             IsComplete = true;

@@ -65,13 +65,16 @@ namespace Garretor.Dispenser.UI.Forms.LinkWaits
 
                 backWorker.ReportProgress(10);
 
-                // Spreads the 10 to 90 percent band over the records: 400 records give a step of 5
-                // per record, and under 80 records give 0.
-                int gap = (int)Math.Floor((double)dataList.Count / 80);
+                // Spreads the 10 to 90 percent band over the records: 400 records give a step of
+                // 0.2 per record, and 40 records give 2.
+                double gap = 80d / dataList.Count;
+                int doneCount = 0;
                 // Only the link types that have a record get a slice.
                 Dictionary<string, TimeSpan> linkWaitKeyPairs = new Dictionary<string, TimeSpan>();
                 dataList.ForEach(data =>
                 {
+                    // A load whose form is closing skips the rest, and draws no chart.
+                    if (backWorker.CancellationPending) return;
                     string strLinkType = data.LinkType.ToString();
                     if (linkWaitKeyPairs.ContainsKey(strLinkType))
                     {
@@ -82,11 +85,11 @@ namespace Garretor.Dispenser.UI.Forms.LinkWaits
                         linkWaitKeyPairs.Add(strLinkType, data.WaitEndTime - data.WaitStartTime);
                     }
 
-                    // Reads pbLinkWait.Value from the worker thread, so it can lag behind what has
-                    // been reported; the cap keeps it at 90 or below until the chart is queued.
-                    backWorker.ReportProgress(Math.Min(pbLinkWait.Value + gap, 90));
+                    // The cap keeps it at 90 or below until the chart is queued.
+                    backWorker.ReportProgress(Math.Min(10 + (int)(++doneCount * gap), 90));
                 });
 
+                if (backWorker.CancellationPending) return;
                 backWorker.ReportProgress(90);
 
                 // The chart must be filled on the UI thread. Progress 100 can be reported before
@@ -110,9 +113,15 @@ namespace Garretor.Dispenser.UI.Forms.LinkWaits
             }
             catch (Exception ex)
             {
-                // Any failure only goes to debug output. RunWorkerCompleted still shows the chart
-                // and resets the flag.
+                // Any failure is shown to the user on the UI thread unless the form is closing.
+                // RunWorkerCompleted still shows the chart and resets the flag.
                 System.Diagnostics.Debug.WriteLine(ex.Message);
+                if (!backWorker.CancellationPending) this.BeginInvoke(() => FormExtensions.ShowMsg(this, "上下游等待图表加载失败！" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning));
+            }
+            finally
+            {
+                // A load whose form is closing ends as cancelled.
+                e.Cancel = backWorker.CancellationPending;
             }
         }
 
@@ -124,6 +133,8 @@ namespace Garretor.Dispenser.UI.Forms.LinkWaits
 
         private void bwLinkWait_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            // FormClosing has already released the shared flag, and a new form may hold it by now.
+            if (e.Cancelled) return;
             pbLinkWait.Visible = false;
             chartLinkWait.Visible = true;
 
@@ -133,7 +144,7 @@ namespace Garretor.Dispenser.UI.Forms.LinkWaits
         private void FrmLinkWaitsChart_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Resetting IsComplete lets another form start a load even if this worker has not
-            // finished.
+            // finished; that worker then stops and leaves the flag alone.
             bwLinkWait.CancelAsync();
             IsVisible = false;
             IsComplete = true;

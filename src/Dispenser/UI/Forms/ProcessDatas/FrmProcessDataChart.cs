@@ -36,7 +36,8 @@ namespace Garretor.Dispenser.UI.Forms.ProcessDatas
         private void FrmProcessDataChart_Load(object sender, EventArgs e)
         {
             // IsComplete is static, so a load running in any open instance of this form blocks a
-            // new load here. FormClosing sets it back to true even while a load is still running.
+            // new load here. FormClosing sets it back to true even while a load is still running;
+            // that load then stops and leaves the flag alone.
             if (IsComplete)
             {
                 IsComplete = false;
@@ -67,6 +68,8 @@ namespace Garretor.Dispenser.UI.Forms.ProcessDatas
             // DoWork runs off the UI thread, so controls are only touched through BeginInvoke.
             this.BeginInvoke(new Action(() => { pbProcess.Visible = true; chartProcess.Visible = false; chartProcessFlow.Visible = false; }));
             LoadDataListAsync(sender as BackgroundWorker);
+            // A load whose form is closing ends as cancelled.
+            e.Cancel = (sender as BackgroundWorker).CancellationPending;
         }
 
         private void bwProcess_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -76,6 +79,8 @@ namespace Garretor.Dispenser.UI.Forms.ProcessDatas
 
         private void bwProcess_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // FormClosing has already released the shared flag, and a new form may hold it by now.
+            if (e.Cancelled) return;
             pbProcess.Visible = false;
             chartProcess.Visible = true;
             chartProcessFlow.Visible = true;
@@ -107,9 +112,9 @@ namespace Garretor.Dispenser.UI.Forms.ProcessDatas
                 dataList.Sort((ProcessDataEntity a, ProcessDataEntity b) => { return a.UnitId.CompareTo(b.UnitId); });
                 backWorker.ReportProgress(10);
                 // Spreads the 10 to 90 percent band over the records: with 400 records each one
-                // adds 5 percent. With fewer than 80 records the step is 0 and the bar jumps from
-                // 10 straight to 90.
-                var progressStep = (int)Math.Floor(((double)dataList.Count / 80));
+                // adds 0.2 percent, and with 40 records each one adds 2.
+                var progressStep = 80d / dataList.Count;
+                var doneCount = 0;
 
                 var processKeyPairs = new Dictionary<string, int[]>();
                 // Buckets start at the whole hour of the range start, so a start of 09:40 gives a
@@ -128,6 +133,8 @@ namespace Garretor.Dispenser.UI.Forms.ProcessDatas
                 }
                 dataList.ForEach(data =>
                 {
+                    // A load whose form is closing skips the rest, and draws no charts.
+                    if (backWorker.CancellationPending) return;
                     var okNum = 0;
                     var ngNum = 0;
                     switch (data.ProcessResult)
@@ -165,11 +172,10 @@ namespace Garretor.Dispenser.UI.Forms.ProcessDatas
                             eachTimeProcessKeyPairs[keyTime].Add(data.UnitId, new[] { okNum, ngNum });
                         }
                     }
-                    // Reads pbProcess.Value from the worker thread, and progress events are queued
-                    // to the UI thread, so this value can lag behind what has already been
-                    // reported. The cap keeps it at 90 or below until the charts are queued.
-                    backWorker.ReportProgress(Math.Min(pbProcess.Value + progressStep, 90));
+                    // The cap keeps it at 90 or below until the charts are queued.
+                    backWorker.ReportProgress(Math.Min(10 + (int)(++doneCount * progressStep), 90));
                 });
+                if (backWorker.CancellationPending) return;
                 backWorker.ReportProgress(90);
                 // Both charts are built on the UI thread. Progress reaches 100 as soon as these
                 // calls are queued, which can be before the drawing is done.
@@ -180,6 +186,8 @@ namespace Garretor.Dispenser.UI.Forms.ProcessDatas
             catch (Exception ex)
             {
                 Debug.WriteLine(ex.Message);
+                // The user is told on the UI thread, unless the form is closing.
+                if (!backWorker.CancellationPending) this.BeginInvoke(new Action(() => this.ShowMsg("制程图表加载失败！" + ex.Message)));
             }
         }
 

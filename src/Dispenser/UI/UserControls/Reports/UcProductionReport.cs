@@ -284,19 +284,20 @@ namespace Garretor.Dispenser.UI.UserControls.Reports
             catch (Exception ex)
             {
                 Debug.WriteLine(ex.Message);
+                this.MessageBoxWarning("查询失败！" + ex.Message);
             }
         }
 
         List<ProductionReportModel> GetProcessDataList(DateTime startTime, DateTime endTime)
         {
             StringBuilder sql = new StringBuilder();
-            // The OK counts drive the LEFT JOIN, so an hour with NG parts but no OK parts produces
-            // no row and then shows zero for both counts.
+            // Every hour with parts drives the LEFT JOIN and counts its OK parts, so an hour with
+            // NG parts but no OK parts still gets its row, with zero OK.
             sql.Append("SELECT a.CurrentDate,a.CurrentHour,SUM(a.OK) AS ResultOK,IFNULL(SUM(b.NG),0) AS ResultNG ")
                 .Append("FROM (")
-                .Append("SELECT strftime('%Y-%m-%d',CurrentTime) AS CurrentDate,strftime('%H',CurrentTime) AS CurrentHour,count(Id) AS OK ")
+                .Append("SELECT strftime('%Y-%m-%d',CurrentTime) AS CurrentDate,strftime('%H',CurrentTime) AS CurrentHour,count(CASE WHEN ProcessResult=0 THEN Id END) AS OK ")
                 .Append("FROM ProcessDataEntity ")
-                .Append("WHERE CurrentTime BETWEEN @StartTime AND @EndTime AND ProcessResult=0 ")
+                .Append("WHERE CurrentTime BETWEEN @StartTime AND @EndTime ")
                 .Append("GROUP BY CurrentDate,CurrentHour ")
                 .Append(") AS a ")
                 .Append("LEFT JOIN (")
@@ -361,8 +362,9 @@ namespace Garretor.Dispenser.UI.UserControls.Reports
                 var tmpTime = DateTime.Parse($"{dt:yyyy-MM-dd HH}:00:00");
                 // Because dataList is sorted newest first, the first row at or before the hour
                 // boundary is the status in force at that boundary, so each hour gets a synthetic
-                // change point and no interval spans two hours.
-                var tmp = dataList.FirstOrDefault(f => f.CurrentTime <= tmpTime);
+                // change point and no interval spans two hours. A boundary before startTime takes
+                // the status in force at startTime, where the first point is moved below.
+                var tmp = dataList.FirstOrDefault(f => f.CurrentTime <= (tmpTime < startTime ? startTime : tmpTime));
                 if (tmp != null)
                 {
                     newList.Add(new EQPCurrentStatusEntity()
@@ -445,14 +447,15 @@ namespace Garretor.Dispenser.UI.UserControls.Reports
                 .Where(w => w.WaitStartTime >= startTime && w.WaitEndTime <= endTime)
                 .ToSql();
 
-            // Waits that began before the range but end inside it, and waits that begin inside but
-            // end after it, are fetched too so that their in-range parts can be split out below.
+            // Waits that began before the range and reach into it, and waits that begin inside but
+            // end after it, are fetched too so that their in-range parts can be split out below. A
+            // wait around the whole range is only in the first of these, so it is fetched once.
             var sql2 = GlobalManager.Instance.FreeSql.Select<LinkWaitEntity>()
                 .Where(w => w.WaitStartTime < startTime && w.WaitEndTime >= startTime)
                 .ToSql();
 
             var sql3 = GlobalManager.Instance.FreeSql.Select<LinkWaitEntity>()
-                .Where(w => w.WaitStartTime <= endTime && w.WaitEndTime > endTime)
+                .Where(w => w.WaitStartTime >= startTime && w.WaitStartTime <= endTime && w.WaitEndTime > endTime)
                 .ToSql();
 
             var dataList = GlobalManager.Instance.FreeSql.Select<LinkWaitEntity>()
