@@ -344,7 +344,6 @@ namespace Garretor.User.UI.UserControls.UserManager
 					long bufflength = fileStream.Length;
 					readdatas = new byte[bufflength];
 					fileStream.Read(readdatas, 0, readdatas.Length);
-					fileStream.Close();
 				}
 			}
 			catch (Exception ex)
