@@ -131,11 +131,11 @@ namespace Garretor.User.UI.Forms.Login
         }
         private void UserLogin_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Only ASCII letters, digits and Backspace (8) reach the boxes. Every other key, Enter
+            // Only ASCII letters, digits and Backspace reach the boxes. Every other key, Enter
             // included, is swallowed.
             if ((e.KeyChar >= 'a' && e.KeyChar <= 'z') ||
                 (e.KeyChar >= 'A' && e.KeyChar <= 'Z') ||
-                (e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == 8)
+                (e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == (char)Keys.Back)
             {
                 e.Handled = false;
             }
@@ -145,8 +145,8 @@ namespace Garretor.User.UI.Forms.Login
             }
 
 
-            // Enter (13) submits as if Login were clicked.
-            if (e.KeyChar == 13)
+            // Enter submits as if Login were clicked.
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 this.btnLogin_Click(btnLogin, new EventArgs());
             }

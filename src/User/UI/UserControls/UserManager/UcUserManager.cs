@@ -549,7 +549,7 @@ namespace Garretor.User.UI.UserControls.UserManager
 		/// <param name="e"></param>
 		private void txtInfo_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (e.KeyChar == 13)
+			if (e.KeyChar == (char)Keys.Enter)
 			{
 				this.btnSearch_Click(this.btnSearch, new EventArgs());
 			}
