@@ -265,7 +265,7 @@ namespace Garretor.Dispenser.UI.Forms.EQPStatuses
             List<double> timespanSeconds = new List<double>();
             statusKeyPairs.Select(v => v.Value).ForEach(value => timespanSeconds.Add(value.TotalSeconds));
 
-            TimeSpan holeTime = TimeSpan.Zero;
+            TimeSpan totalTime = TimeSpan.Zero;
             // AxisLabel holds the status name, which is used to look the time back up.
             chartStatus.Series["PieSeries"].Points.DataBindXY(statusKeyPairs.Select(k => k.Key).ToArray(), timespanSeconds.ToArray());
             chartStatus.Series["PieSeries"].Points.ForEach(point =>
@@ -279,11 +279,11 @@ namespace Garretor.Dispenser.UI.Forms.EQPStatuses
                     // defined one.
                     point.Color = statusColor != Color.Transparent ? statusColor : default(Color);
 
-                    holeTime = holeTime.Add(time);
+                    totalTime = totalTime.Add(time);
                 }
             });
             // The legend and the title include Days because a time can exceed 24 hours.
-            chartStatus.Titles[0].Text = $"总机台时间：{holeTime.Days:00}天{holeTime.Hours:00}:{holeTime.Minutes:00}:{holeTime.Seconds:00}";
+            chartStatus.Titles[0].Text = $"总机台时间：{totalTime.Days:00}天{totalTime.Hours:00}:{totalTime.Minutes:00}:{totalTime.Seconds:00}";
         }
 
         private void SetColumnChart(Dictionary<string, Dictionary<string, TimeSpan>> eachTimeStatusKeyPairs)
@@ -338,7 +338,7 @@ namespace Garretor.Dispenser.UI.Forms.EQPStatuses
                         }
                         else
                         {
-                            chartStatusFlow.Series[i].Points.AddXY(keyPair.Key, (int)0);
+                            chartStatusFlow.Series[i].Points.AddXY(keyPair.Key, 0);
                         }
                     }
                 }
