@@ -308,11 +308,9 @@ namespace Garretor.Dispenser.UI.UserControls.Reports
                 .Append(") AS b ON a.CurrentDate = b.CurrentDate AND a.CurrentHour = b.CurrentHour ")
                 .Append("GROUP BY a.CurrentDate,a.CurrentHour");
 
-            var dataList = GlobalManager.Instance.FreeSql.Select<ProcessDataEntity>()
+            return GlobalManager.Instance.FreeSql.Select<ProcessDataEntity>()
                 .WithSql(sql.ToString(), new { StartTime = startTime, EndTime = endTime })
                 .ToList<ProductionReportModel>("CurrentDate,CurrentHour,ResultOK,ResultNG");
-
-            return dataList;
         }
 
         List<EQPStatusRecordsModel<EQPStatusType>> GetEQPStatusList(DateTime startTime, DateTime endTime)
@@ -352,25 +350,25 @@ namespace Garretor.Dispenser.UI.UserControls.Reports
                 .WithSql(sql.ToString(), new { StartTime = startTime, EndTime = endTime })
                 .ToList<EQPCurrentStatusEntity>("CurrentTime,Status");
 
-            var newList = new List<EQPCurrentStatusEntity>();
+            var statusList = new List<EQPCurrentStatusEntity>();
             DateTime intStartTime = DateTime.Parse($"{startTime:yyyy-MM-dd HH}:00:00");
             // The loop runs one hour past endTime so the boundary after the last hour also gets a
             // change point; an interval that closes after endTime is trimmed at the last element
             // below.
             for (DateTime dt = intStartTime; dt <= endTime.AddHours(1); dt = dt.AddHours(1))
             {
-                var tmpTime = DateTime.Parse($"{dt:yyyy-MM-dd HH}:00:00");
+                var hourTime = DateTime.Parse($"{dt:yyyy-MM-dd HH}:00:00");
                 // Because dataList is sorted newest first, the first row at or before the hour
                 // boundary is the status in force at that boundary, so each hour gets a synthetic
                 // change point and no interval spans two hours. A boundary before startTime takes
                 // the status in force at startTime, where the first point is moved below.
-                var tmp = dataList.FirstOrDefault(f => f.CurrentTime <= (tmpTime < startTime ? startTime : tmpTime));
-                if (tmp != null)
+                var boundaryStatus = dataList.FirstOrDefault(f => f.CurrentTime <= (hourTime < startTime ? startTime : hourTime));
+                if (boundaryStatus != null)
                 {
-                    newList.Add(new EQPCurrentStatusEntity()
+                    statusList.Add(new EQPCurrentStatusEntity()
                     {
-                        CurrentTime = tmpTime,
-                        Status = tmp.Status,
+                        CurrentTime = hourTime,
+                        Status = boundaryStatus.Status,
                     });
                 }
             }
@@ -379,16 +377,16 @@ namespace Garretor.Dispenser.UI.UserControls.Reports
             {
                 if (item.CurrentTime >= startTime && item.CurrentTime <= endTime)
                 {
-                    newList.Add(item);
+                    statusList.Add(item);
                 }
             });
 
             // The interval building below assumes ascending time order; without this sort
             // durations would come out negative.
-            newList.Sort((a, b) => a.CurrentTime.CompareTo(b.CurrentTime));
+            statusList.Sort((a, b) => a.CurrentTime.CompareTo(b.CurrentTime));
 
-            var newList2 = new List<EQPStatusRecordsModel<EQPStatusType>>();
-            for (int i = 0; i < newList.Count; i++)
+            var recordList = new List<EQPStatusRecordsModel<EQPStatusType>>();
+            for (int i = 0; i < statusList.Count; i++)
             {
                 DateTime sTime;
                 DateTime eTime;
@@ -398,38 +396,38 @@ namespace Garretor.Dispenser.UI.UserControls.Reports
                     // The first point is moved to startTime, so the status carried over from
                     // before the range counts only from the start of the query; this first entry
                     // always has zero duration.
-                    newList[i].CurrentTime = startTime;
-                    sTime = newList[i].CurrentTime;
-                    eTime = newList[i].CurrentTime;
-                    status = (EQPStatusType)newList[i].Status;
+                    statusList[i].CurrentTime = startTime;
+                    sTime = statusList[i].CurrentTime;
+                    eTime = statusList[i].CurrentTime;
+                    status = (EQPStatusType)statusList[i].Status;
                 }
-                else if (i == newList.Count - 1)
+                else if (i == statusList.Count - 1)
                 {
                     // An interval that crosses endTime is cut at endTime, so time after the range
                     // is never counted as idle or running.
-                    if (newList[i - 1].CurrentTime < endTime && newList[i].CurrentTime > endTime)
+                    if (statusList[i - 1].CurrentTime < endTime && statusList[i].CurrentTime > endTime)
                     {
-                        sTime = newList[i - 1].CurrentTime;
+                        sTime = statusList[i - 1].CurrentTime;
                         eTime = endTime;
                     }
                     else
                     {
-                        sTime = newList[i - 1].CurrentTime;
-                        eTime = newList[i].CurrentTime;
+                        sTime = statusList[i - 1].CurrentTime;
+                        eTime = statusList[i].CurrentTime;
                     }
 
                     // Each interval takes the status of its earlier point, because a recorded
                     // status holds until the next change.
-                    status = (EQPStatusType)newList[i - 1].Status;
+                    status = (EQPStatusType)statusList[i - 1].Status;
                 }
                 else
                 {
-                    sTime = newList[i - 1].CurrentTime;
-                    eTime = newList[i].CurrentTime;
-                    status = (EQPStatusType)newList[i - 1].Status;
+                    sTime = statusList[i - 1].CurrentTime;
+                    eTime = statusList[i].CurrentTime;
+                    status = (EQPStatusType)statusList[i - 1].Status;
                 }
 
-                newList2.Add(new EQPStatusRecordsModel<EQPStatusType>()
+                recordList.Add(new EQPStatusRecordsModel<EQPStatusType>()
                 {
                     Status = status,
                     StartTime = sTime,
@@ -438,30 +436,30 @@ namespace Garretor.Dispenser.UI.UserControls.Reports
                 });
             }
 
-            return newList2;
+            return recordList;
         }
 
         LinkWaitListModel GetLinkWaitList(DateTime startTime, DateTime endTime)
         {
-            var sql1 = GlobalManager.Instance.FreeSql.Select<LinkWaitEntity>()
+            var insideSql = GlobalManager.Instance.FreeSql.Select<LinkWaitEntity>()
                 .Where(w => w.WaitStartTime >= startTime && w.WaitEndTime <= endTime)
                 .ToSql();
 
             // Waits that began before the range and reach into it, and waits that begin inside but
             // end after it, are fetched too so that their in-range parts can be split out below. A
             // wait around the whole range is only in the first of these, so it is fetched once.
-            var sql2 = GlobalManager.Instance.FreeSql.Select<LinkWaitEntity>()
+            var startBeforeSql = GlobalManager.Instance.FreeSql.Select<LinkWaitEntity>()
                 .Where(w => w.WaitStartTime < startTime && w.WaitEndTime >= startTime)
                 .ToSql();
 
-            var sql3 = GlobalManager.Instance.FreeSql.Select<LinkWaitEntity>()
+            var endAfterSql = GlobalManager.Instance.FreeSql.Select<LinkWaitEntity>()
                 .Where(w => w.WaitStartTime >= startTime && w.WaitStartTime <= endTime && w.WaitEndTime > endTime)
                 .ToSql();
 
             var dataList = GlobalManager.Instance.FreeSql.Select<LinkWaitEntity>()
-                .WithSql(sql1)
-                .WithSql(sql2)
-                .WithSql(sql3)
+                .WithSql(insideSql)
+                .WithSql(startBeforeSql)
+                .WithSql(endAfterSql)
                 .ToList<LinkWaitModel>("LinkType,WaitStartTime,WaitEndTime");
 
             var upStreamList = dataList.Where(w => w.LinkType.Equals(LinkType.UpStream)).ToList();
@@ -472,44 +470,44 @@ namespace Garretor.Dispenser.UI.UserControls.Reports
             // remainder left by the previous split, is split again.
             for (DateTime dt = startTime; dt <= endTime.AddHours(1); dt = dt.AddHours(1))
             {
-                var tmpTime = DateTime.Parse($"{dt:yyyy-MM-dd HH}:00:00");
+                var hourTime = DateTime.Parse($"{dt:yyyy-MM-dd HH}:00:00");
                 // A wait that straddles an hour boundary is split into two pieces at that
                 // boundary, so that the per-hour filter, which only keeps waits wholly inside one
                 // hour, still counts both parts. The original record stays in the list, but it
                 // spans the boundary and so never matches any single hour.
-                var tmp1 = upStreamList.LastOrDefault(f => f.WaitStartTime < tmpTime && f.WaitEndTime > tmpTime);
-                if (tmp1 != null)
+                var upStreamWait = upStreamList.LastOrDefault(f => f.WaitStartTime < hourTime && f.WaitEndTime > hourTime);
+                if (upStreamWait != null)
                 {
                     upStreamList.Add(new LinkWaitModel()
                     {
-                        LinkType = tmp1.LinkType,
-                        WaitStartTime = tmp1.WaitStartTime,
-                        WaitEndTime = tmpTime,
+                        LinkType = upStreamWait.LinkType,
+                        WaitStartTime = upStreamWait.WaitStartTime,
+                        WaitEndTime = hourTime,
                     });
 
                     upStreamList.Add(new LinkWaitModel()
                     {
-                        LinkType = tmp1.LinkType,
-                        WaitStartTime = tmpTime,
-                        WaitEndTime = tmp1.WaitEndTime,
+                        LinkType = upStreamWait.LinkType,
+                        WaitStartTime = hourTime,
+                        WaitEndTime = upStreamWait.WaitEndTime,
                     });
                 }
 
-                var tmp2 = downStreamList.LastOrDefault(f => f.WaitStartTime < tmpTime && f.WaitEndTime > tmpTime);
-                if (tmp2 != null)
+                var downStreamWait = downStreamList.LastOrDefault(f => f.WaitStartTime < hourTime && f.WaitEndTime > hourTime);
+                if (downStreamWait != null)
                 {
                     downStreamList.Add(new LinkWaitModel()
                     {
-                        LinkType = tmp2.LinkType,
-                        WaitStartTime = tmp2.WaitStartTime,
-                        WaitEndTime = tmpTime,
+                        LinkType = downStreamWait.LinkType,
+                        WaitStartTime = downStreamWait.WaitStartTime,
+                        WaitEndTime = hourTime,
                     });
 
                     downStreamList.Add(new LinkWaitModel()
                     {
-                        LinkType = tmp2.LinkType,
-                        WaitStartTime = tmpTime,
-                        WaitEndTime = tmp2.WaitEndTime,
+                        LinkType = downStreamWait.LinkType,
+                        WaitStartTime = hourTime,
+                        WaitEndTime = downStreamWait.WaitEndTime,
                     });
                 }
             }
@@ -542,13 +540,13 @@ namespace Garretor.Dispenser.UI.UserControls.Reports
         private double GetYield(int resOK, int resNG)
         {
             double result = 0;
-            double d1 = Convert.ToDouble(resOK);
-            double d2 = Convert.ToDouble(resNG);
-            if ((d1 + d2) != 0)
+            double ok = Convert.ToDouble(resOK);
+            double ng = Convert.ToDouble(resNG);
+            if ((ok + ng) != 0)
             {
                 // Yield in percent, rounded to two places; e.g. 45 OK and 5 NG give 90.00. Zero
                 // parts give 0 rather than a division by zero.
-                result = Math.Round(d1 / (d1 + d2) * 100, 2);
+                result = Math.Round(ok / (ok + ng) * 100, 2);
             }
 
             return result;
@@ -557,14 +555,14 @@ namespace Garretor.Dispenser.UI.UserControls.Reports
         private double GetEfficency(TimeSpan idleTime, TimeSpan runningTime)
         {
             double result = 0;
-            double d1 = idleTime.TotalMilliseconds;
-            double d2 = runningTime.TotalMilliseconds;
-            if ((d1 + d2) != 0)
+            double idle = idleTime.TotalMilliseconds;
+            double running = runningTime.TotalMilliseconds;
+            if ((idle + running) != 0)
             {
                 // Utilization is running time over idle plus running, in percent; e.g. 45 min
                 // running and 15 min idle give 75.00. Waits upstream and downstream are not part
                 // of it.
-                result = Math.Round(d2 / (d2 + d1) * 100, 2);
+                result = Math.Round(running / (running + idle) * 100, 2);
             }
 
             return result;
