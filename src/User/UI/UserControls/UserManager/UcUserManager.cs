@@ -530,11 +530,9 @@ namespace Garretor.User.UI.UserControls.UserManager
 						{
 							if (userInfos.Count > 0)
 							{
-								var filterUserInfos1 = userInfos.FindAll(u => u.Username.Contains(this.txtInfo.Text)).ToArray();
-								var filterUserInfos2 = userInfos.FindAll(u => u.Dicname.Contains(this.txtInfo.Text)).ToArray();
 								var filterUserInfos = new List<UserInfo>();
-								filterUserInfos.AddRange(filterUserInfos1);
-								filterUserInfos.AddRange(filterUserInfos2);
+								filterUserInfos.AddRange(userInfos.FindAll(u => u.Username.Contains(this.txtInfo.Text)));
+								filterUserInfos.AddRange(userInfos.FindAll(u => u.Dicname.Contains(this.txtInfo.Text)));
 								this.BeginInvoke(() => DgvMain.DataSource = filterUserInfos.Distinct().ToArray());
 							}
 						}
