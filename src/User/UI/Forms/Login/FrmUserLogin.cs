@@ -53,7 +53,7 @@ namespace Garretor.User.UI.Forms.Login
         {
             try
             {
-                Entities.User.LoginResult user;
+                Entities.User.LoginResult loginResult;
 
                 // Checks run in this order: empty name, empty password, then more than 15
                 // characters. Each one warns and leaves the window open.
@@ -72,11 +72,11 @@ namespace Garretor.User.UI.Forms.Login
                     this.ShowMsg("密码超出15位，不符合规则!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                user = await ((IUserManagerInternal)GlobalUserManager.Instance).UserLogin(this.txtUsername.Text, this.txtPassword.Text);
+                loginResult = await ((IUserManagerInternal)GlobalUserManager.Instance).UserLogin(this.txtUsername.Text, this.txtPassword.Text);
                 // Only UserLockLogin, Sucess and a completed first-login reset set DialogResult
                 // and so end the modal dialog. Every other result keeps the window open for
                 // another try.
-                switch (user.LoginResultType)
+                switch (loginResult.LoginResultType)
                 {
                     case LoginResultType.UserLockLogin:
                         //默认取消
@@ -91,7 +91,7 @@ namespace Garretor.User.UI.Forms.Login
                     case LoginResultType.IsFristLogin:
                         var frmFristPasswordReset = new FrmFristPasswordReset(this.StartPosition)
                         {
-                            Tag = user.UserInfo
+                            Tag = loginResult.UserInfo
                         };
                         frmFristPasswordReset.ShowDialog(this);
                         // A completed reset still ends with Cancel: the operator must log in again
