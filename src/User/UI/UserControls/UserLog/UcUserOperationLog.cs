@@ -41,7 +41,7 @@ namespace Garretor.User.UI.UserControls.UserLog
             InitializeComponent();
             // tlpheader设置双缓冲，优化
             tlpHeader.SetDoubleBuffered(true);
-            Load += UcUserModifyLog_LoadAsync;
+            Load += UcUserOperationLog_LoadAsync;
             // The pager calls back into LoadDataListAsync on page changes, so each page turn
             // reuses the current picker values.
             _ucPage = new Dispenser.UI.UserControls.Pages.UcPage(LoadDataListAsync) { Dock = DockStyle.Fill };
@@ -49,7 +49,7 @@ namespace Garretor.User.UI.UserControls.UserLog
             panelFooter.Controls.Add(_ucPage);
         }
 
-        private async void UcUserModifyLog_LoadAsync(object sender, EventArgs e)
+        private async void UcUserOperationLog_LoadAsync(object sender, EventArgs e)
         {
             if (!DesignMode)
             {
