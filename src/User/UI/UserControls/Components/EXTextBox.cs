@@ -19,7 +19,7 @@ namespace Garretor.User.UI.UserControls.Components
         [System.Runtime.InteropServices.DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Auto)]
         private static extern int SendMessage(IntPtr hWnd, int msg, int wParam, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)] string lParam);
 
-        private Button btnbtnPasswordShowIcon = null;
+        private Button btnPasswordShowIcon = null;
         private Button btnKeyboardIcon = null;
         private Color _borderColor = SystemColors.ControlText;
         private String _watermark = string.Empty; 
@@ -32,21 +32,21 @@ namespace Garretor.User.UI.UserControls.Components
         /// </summary>
         private Button PasswordShowIconButton()
         { 
-            btnbtnPasswordShowIcon = new Button();
-            btnbtnPasswordShowIcon.Text = "👁";
-            btnbtnPasswordShowIcon.BackColor = SystemColors.Window;
-            btnbtnPasswordShowIcon.FlatStyle = FlatStyle.Flat;
-            btnbtnPasswordShowIcon.FlatAppearance.BorderSize = 0; // 移除按钮边框
-            btnbtnPasswordShowIcon.FlatAppearance.MouseOverBackColor = Color.Transparent; // 移除按钮上移动的鼠标光
-            btnbtnPasswordShowIcon.FlatAppearance.MouseDownBackColor = Color.Transparent; // 移除按钮按下的背景
-            btnbtnPasswordShowIcon.Font = this.Font;
-            btnbtnPasswordShowIcon.Margin = new Padding(0, 0, 0, 0);
-            btnbtnPasswordShowIcon.AutoSize = true;
-            btnbtnPasswordShowIcon.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            btnbtnPasswordShowIcon.Anchor = AnchorStyles.Top | AnchorStyles.Bottom;
-            btnbtnPasswordShowIcon.TextAlign = ContentAlignment.MiddleCenter;
-            btnbtnPasswordShowIcon.Click += PasswordShowButton_Click;
-            return btnbtnPasswordShowIcon;
+            btnPasswordShowIcon = new Button();
+            btnPasswordShowIcon.Text = "👁";
+            btnPasswordShowIcon.BackColor = SystemColors.Window;
+            btnPasswordShowIcon.FlatStyle = FlatStyle.Flat;
+            btnPasswordShowIcon.FlatAppearance.BorderSize = 0; // 移除按钮边框
+            btnPasswordShowIcon.FlatAppearance.MouseOverBackColor = Color.Transparent; // 移除按钮上移动的鼠标光
+            btnPasswordShowIcon.FlatAppearance.MouseDownBackColor = Color.Transparent; // 移除按钮按下的背景
+            btnPasswordShowIcon.Font = this.Font;
+            btnPasswordShowIcon.Margin = new Padding(0, 0, 0, 0);
+            btnPasswordShowIcon.AutoSize = true;
+            btnPasswordShowIcon.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            btnPasswordShowIcon.Anchor = AnchorStyles.Top | AnchorStyles.Bottom;
+            btnPasswordShowIcon.TextAlign = ContentAlignment.MiddleCenter;
+            btnPasswordShowIcon.Click += PasswordShowButton_Click;
+            return btnPasswordShowIcon;
         }
 
         /// <summary>
@@ -147,17 +147,17 @@ namespace Garretor.User.UI.UserControls.Components
                 _passwordShowIconVisible = value;
                 if (value==true)
                 {
-                   if (btnbtnPasswordShowIcon == null) tableLayoutPanel1.Controls.Add(PasswordShowIconButton(), 1, 0);
+                   if (btnPasswordShowIcon == null) tableLayoutPanel1.Controls.Add(PasswordShowIconButton(), 1, 0);
                    txtContent.PasswordChar = '*';
                 } 
                 else
                 {
-                    if ((btnbtnPasswordShowIcon!=null)&& (this.tableLayoutPanel1.Controls.Count > 1))
+                    if ((btnPasswordShowIcon!=null)&& (this.tableLayoutPanel1.Controls.Count > 1))
                     {
-                        tableLayoutPanel1.Controls.Remove(btnbtnPasswordShowIcon);
+                        tableLayoutPanel1.Controls.Remove(btnPasswordShowIcon);
                     } 
-                    btnbtnPasswordShowIcon?.Dispose();
-                    btnbtnPasswordShowIcon = null;
+                    btnPasswordShowIcon?.Dispose();
+                    btnPasswordShowIcon = null;
                     txtContent.PasswordChar = '\0';
                 }
                 this.Invalidate();
@@ -236,7 +236,7 @@ namespace Garretor.User.UI.UserControls.Components
         {
             this.txtContent.Font = this.Font;
             this.Height = txtContent.Height + 8;
-            if (btnbtnPasswordShowIcon!=null) btnbtnPasswordShowIcon.Font = this.Font;
+            if (btnPasswordShowIcon!=null) btnPasswordShowIcon.Font = this.Font;
             if (btnKeyboardIcon != null) btnKeyboardIcon.Font = this.Font;
             this.Invalidate();
         }
