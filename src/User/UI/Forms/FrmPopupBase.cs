@@ -27,9 +27,7 @@ namespace Garretor.User.UI.Forms
         /// </summary>
         private void FrmPopupBase_Load(object sender, EventArgs e)
         {
-            var controlCollection = this.panelMain.Controls;
-            TUserControl usrctl = new TUserControl{ Dock = DockStyle.Fill };
-            controlCollection.Add(usrctl);
+            this.panelMain.Controls.Add(new TUserControl { Dock = DockStyle.Fill });
         }
     }
 }

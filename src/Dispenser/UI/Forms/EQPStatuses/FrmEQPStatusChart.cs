@@ -249,14 +249,13 @@ namespace Garretor.Dispenser.UI.Forms.EQPStatuses
 
             chartStatus.ChartAreas.Add(new ChartArea() { Area3DStyle = new ChartArea3DStyle() { Enable3D = true } });
 
-            Series series = new Series("PieSeries")
+            chartStatus.Series.Add(new Series("PieSeries")
             {
                 ChartType = SeriesChartType.Doughnut,
                 IsValueShownAsLabel = false,
                 IsXValueIndexed = false,
                 CustomProperties = @"DrawingStyle = Cylinder,LabelStyle = Outside"
-            };
-            chartStatus.Series.Add(series);
+            });
 
             chartStatus.Legends.Add(new Legend("PieLegends") { HeaderSeparator = LegendSeparatorStyle.ThickLine });
 

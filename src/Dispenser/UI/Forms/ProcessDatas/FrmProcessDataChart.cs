@@ -9,7 +9,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
-using System.Linq.Expressions;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
@@ -102,8 +101,7 @@ namespace Garretor.Dispenser.UI.Forms.ProcessDatas
                 }
                 // The predicate keeps only records that both start and end inside the range, so a
                 // process crossing either edge is dropped from every chart.
-                var predicate = (Expression<Func<ProcessDataEntity, bool>>)(w => w.ProcessStartTime >= _predicateTuple.Item1 && w.ProcessEndTime <= _predicateTuple.Item2);
-                var sql = GlobalManager.Instance.FreeSql.Select<ProcessDataEntity>().Where(predicate).ToSql();
+                var sql = GlobalManager.Instance.FreeSql.Select<ProcessDataEntity>().Where(w => w.ProcessStartTime >= _predicateTuple.Item1 && w.ProcessEndTime <= _predicateTuple.Item2).ToSql();
                 // Only these four columns are read, and every other field of the entities stays at
                 // its default.
                 var dataList = GlobalManager.Instance.FreeSql.Select<ProcessDataEntity>().WithSql(sql).ToList("UnitId,ProcessResult,ProcessStartTime,ProcessEndTime");
