@@ -78,9 +78,9 @@ namespace Garretor.Tests
                 var log = Open();
                 Search(log, Day, Day.AddMinutes(24));
                 Assert.Equal(Enumerable.Range(5, 20).Reverse().Select(i => "u" + i), Names(log));
-                // 表格不被底部的翻页栏遮住
-                Assert.True(Ui.Field<DataGridView>(log, "DgvMain").Bottom <= Ui.Field<Panel>(log, "panelFooter").Top);
                 var grid = Ui.Field<DataGridView>(log, "DgvMain");
+                // 表格不被底部的翻页栏遮住
+                Assert.True(grid.Bottom <= Ui.Field<Panel>(log, "panelFooter").Top);
                 Assert.Equal(Day.AddMinutes(24), grid.Rows[0].Cells["ColCreationTime"].Value);
                 Assert.Equal(RoleType.操作员, grid.Rows[0].Cells["ColRole"].Value);
                 Ui.Click(Pager(log), "BtnNext");
